@@ -1,0 +1,147 @@
+using System.Collections.Generic;
+using Common;
+using Common.Battles;
+using Common.Builders;
+using Common.Data.PBDatas;
+using Common.Data.PBDatas.UsableCharm;
+using Common.Data.UserDataExchangeTool;
+using Common.Missions;
+using Common.Missions.MainQuests;
+using Common.Players;
+using Common.Settings;
+using Common.SubMaps;
+using Common.SubMaps.SubFootholds;
+using Common.SubMaps.SubFootholds.SubFootholdEvents;
+using Common.UserRunTimeData;
+using Engine.Datas;
+using Engine.Settings;
+using Engine.Utility;
+using P31RestKit;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Assets.Timeline
+{
+    /// <summary>
+    /// Right page with a story replay button whose state depends on the event type.
+    /// </summary>
+    public class TimelineBookRightSotry : TimelineBookRightPageBase
+    {
+        public ButtonEx2 BtnPlay;
+        public Material ImageDiableMeterial, TextDiableMeterial;
+
+        public override void UpdateUI(TimelineEventItemInfo info)
+        {
+            bool isPlay = false;
+            // For a meeting, the story is replayable once either the start or the end story of any
+            // of the card's story battles is recorded.
+            if (info.Type == TimelineEventType.MEET)
+            {
+                var player = new PlayerBase((int)info.Data[0]);
+
+                if (PBSettingsV3.Card[player.CardId].StoryBattles != null)
+                {
+                    StoryManager.SubFootholdStoryData data;
+
+
+                    foreach (var storyBattles in PBSettingsV3.Card[player.CardId].StoryBattles)
+                    {
+                        data = StoryManager.GetBattleIdDialogueData((int)storyBattles.Value);
+
+                        if (data == null)
+                        {
+                            // Battles without dialogue data can't unlock the replay, so they are
+                            // skipped.
+                            continue;
+                        }
+
+                        if (global::Common.Data.PBDatas.UserData.IsInRecord(global::Common.Data.UserData.RecordType.STORY, data.StartStoryId) || global::Common.Data.PBDatas.UserData.IsInRecord(global::Common.Data.UserData.RecordType.STORY, data.EndStoryId))
+                        {
+                            isPlay = true;
+                            break;
+                        }
+                    }
+                }
+
+
+                // A positive Data[1] makes the button playable whatever the record check found.
+                isPlay = ((int)info.Data[1] > 0) ? true : isPlay;
+                BtnPlay.interactable = isPlay;
+               
+            }
+            else if (info.Type == TimelineEventType.BREAK)
+            {
+                // For a break, only the first battle of the foothold battle set decides whether
+                // there is a story.
+                var id = (int)PBSettingsV3.FootholdBattle.List[(int)info.Data[0]].BattleSet[0];
+
+                var data = StoryManager.GetSubFootholdDialogueData(id);
+
+                // Playable only when that battle has dialogue data with at least one story.
+                isPlay = data != null && data.TotalStoryCount != 0;
+               
+            }
+            else 
+            {
+                // All other event types are always playable.
+                isPlay = true;
+            }
+            BtnEnable(isPlay);
+            BtnPlay.interactable = isPlay;
+
+        }
+
+        /// <summary>
+        /// Greys out or restores every Graphic and Shadow under this page, including ones outside
+        /// the button.
+        /// </summary>
+        public void BtnEnable(bool enable)
+        {
+            if (!enable)
+            {
+                // Text and images get separate disabled materials.
+                foreach (var elem in GetComponentsInChildren<Graphic>())
+                {
+                    if (elem is Text)
+                    {
+                        Text textElem = (Text)elem;
+                        textElem.material = TextDiableMeterial;
+                    }
+                    else
+                    {
+                        elem.material = ImageDiableMeterial;
+                    }
+
+                }
+
+                foreach (var shadow in GetComponentsInChildren<Shadow>())
+                {
+                    shadow.enabled = false;
+                }
+
+
+            }
+            else
+            {
+                // Setting the material to null makes each Graphic use its default material again.
+                foreach (var elem in GetComponentsInChildren<Graphic>())
+                {
+                    if (elem is Text)
+                    {
+                        Text textElem = (Text)elem;
+                        textElem.material = null;
+                    }
+                    else
+                    {
+                        elem.material = null;
+                    }
+                }
+
+                foreach (var shadow in GetComponentsInChildren<Shadow>())
+                {
+                    shadow.enabled = true;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace GooglePlayGames.BasicApi.Nearby {
+    /// <summary>
+    /// Success is 0, so an unset status reads as Success.
+    /// </summary>
+    public enum InitializationStatus {
+        Success,
+        VersionUpdateRequired,
+        InternalError
+    }
+}

@@ -1,0 +1,14 @@
+namespace GooglePlayGames.BasicApi.SavedGame
+{
+    /// <summary>
+    /// Success is 1 and errors are negative, so 0, the default, matches no status.
+    /// </summary>
+    public enum SavedGameRequestStatus 
+    {
+        Success = 1,
+        TimeoutError = -1,
+        InternalError = -2,
+        AuthenticationError = -3,
+        BadInputError = -4
+    }
+}

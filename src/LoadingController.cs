@@ -1,0 +1,9 @@
+using DG.Tweening;
+using UnityEngine;
+
+/// <summary>
+/// Empty component; adds no behaviour.
+/// </summary>
+public class LoadingController : MonoBehaviour
+{
+}

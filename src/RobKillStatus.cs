@@ -1,0 +1,9 @@
+/// <summary>
+/// NO, YES and KILLED are 0, 1 and 2 in that order.
+/// </summary>
+public enum RobKillStatus
+{
+	NO,
+	YES,
+	KILLED
+}

@@ -1,0 +1,12 @@
+/// <summary>
+/// NONE is 0.
+/// </summary>
+public enum SortMsgType
+{
+	NONE,
+	NORMAL,
+	FRIEND,
+	FRIEND_BATTLE,
+	ARMY,
+	STAR
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// NONE is 0.
+/// </summary>
+public enum StoryProgressType
+{
+	NONE,
+	START,
+	END,
+	BATTLE
+}

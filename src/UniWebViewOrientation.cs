@@ -1,0 +1,8 @@
+/// <summary>
+/// Portrait is 0.
+/// </summary>
+public enum UniWebViewOrientation
+{
+	Portrait,
+	LandScape
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// CLIKC is 0 and CANCEL is 1.
+/// </summary>
+public enum WeaponsEventType
+{
+	CLIKC,
+	CANCEL
+}
