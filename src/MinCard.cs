@@ -1,6 +1,5 @@
 using Common.Players;
 using Common.Data.PBDatas;
-using Fusion;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

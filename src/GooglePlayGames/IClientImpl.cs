@@ -2,9 +2,6 @@ using GooglePlayGames.BasicApi;
 using GooglePlayGames.BasicApi.Events;
 using GooglePlayGames.BasicApi.Multiplayer;
 using GooglePlayGames.BasicApi.SavedGame;
-using GooglePlayGames.OurUtils;
-using GooglePlayGames.Native;
-using GooglePlayGames.Native.PInvoke;
 using System;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using CalteTor.Environment;
 
 namespace CalteTor.RenroNex.Settings
 {

@@ -1,0 +1,9 @@
+namespace Common.Platform
+{
+    /// <summary>
+    /// The platform's part of a login request.
+    /// </summary>
+    public class PlatformRequest
+    {
+    }
+}

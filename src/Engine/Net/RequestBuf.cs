@@ -1,0 +1,9 @@
+namespace Engine.Net
+{
+    /// <summary>
+    /// The requests sent together through INetControl.SendRequests.
+    /// </summary>
+    public class RequestBuf
+    {
+    }
+}

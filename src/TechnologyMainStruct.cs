@@ -1,0 +1,6 @@
+/// <summary>
+/// The main data of a technology item (ITechology.TecMainStruct).
+/// </summary>
+public class TechnologyMainStruct
+{
+}
