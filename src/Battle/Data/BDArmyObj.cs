@@ -1,7 +1,5 @@
 #region Using
 
-using Common.Settings.TablesV3.BattleTable;
-using Common.Settings.TablesV3.OtherTable;
 using global::Battle;
 using global::Battle.Data;
 

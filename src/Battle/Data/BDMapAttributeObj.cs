@@ -13,14 +13,14 @@ namespace Battle.Data
     /// </summary>
     public sealed class BDMapAttributeObj : BDMapBaseObj
     {
-        public BDMapAttributeObj(Common.PlayerAttribute attribute)
+        public BDMapAttributeObj(PlayerAttribute attribute)
         {
             this.Attribute = attribute;
         }
 
-        public Common.PlayerAttribute Attribute { get; private set; }
+        public PlayerAttribute Attribute { get; private set; }
 
-        public void ChangeAttribute(Common.PlayerAttribute attribute)
+        public void ChangeAttribute(PlayerAttribute attribute)
         {
             this.Attribute = attribute;
         }

@@ -31,7 +31,7 @@ namespace Battle.Data
         /// Integer mean over all monsters, truncated toward zero; returns 0 when there are none,
         /// which avoids a division by zero.
         /// </summary>
-        public int GetEnemyAbilityAverage(Common.PlayerAbility ability)
+        public int GetEnemyAbilityAverage(PlayerAbility ability)
         {
             var tmp = 0;
             var monsters = BData.Monster.GetAllMonsters();
@@ -121,7 +121,7 @@ namespace Battle.Data
             }
         }
 
-        public int GetAbility(Common.PlayerAbility ability, BDConditionParam param = null)
+        public int GetAbility(PlayerAbility ability, BDConditionParam param = null)
         {
             var tmpMapPlayerObj = this.GetMapObj<BDMapPlayerObj>();
             if(tmpMapPlayerObj != null)
@@ -129,7 +129,7 @@ namespace Battle.Data
             return 0;
         }
 
-        public int GetPercent(Common.PlayerAbilityRate type, BDConditionParam param = null)
+        public int GetPercent(PlayerAbilityRate type, BDConditionParam param = null)
         {
             var tmpMapPlayerObj = this.GetMapObj<BDMapPlayerObj>();
             if(tmpMapPlayerObj != null)
@@ -137,36 +137,36 @@ namespace Battle.Data
             return 0;
         }
 
-        public Common.PlayerAttribute Attribute
+        public PlayerAttribute Attribute
         {
             get
             {
                 var tmpMapAttributeObj = this.GetMapObj<BDMapAttributeObj>();
                 if(tmpMapAttributeObj != null)
                     return tmpMapAttributeObj.Attribute;
-                return Common.PlayerAttribute.Nil;
+                return PlayerAttribute.Nil;
             }
         }
 
-        public Common.PlayerSep1 Sep
+        public PlayerSep1 Sep
         {
             get
             {
                 var tmpMapPlayerObj = this.GetMapObj<BDMapPlayerObj>();
                 if(tmpMapPlayerObj != null)
                     return tmpMapPlayerObj.BDPlayerObj.BDModel.Sep;
-                return Common.PlayerSep1.Nil;
+                return PlayerSep1.Nil;
             }
         }
 
-        public Common.PlayerKind Kind
+        public PlayerKind Kind
         {
             get
             {
                 var tmpMapPlayerObj = this.GetMapObj<BDMapPlayerObj>();
                 if(tmpMapPlayerObj != null)
                     return tmpMapPlayerObj.BDPlayerObj.BDModel.Kind;
-                return Common.PlayerKind.Nil;
+                return PlayerKind.Nil;
             }
         }
 
@@ -321,7 +321,7 @@ namespace Battle.Data
             return true;
         }
 
-        public bool HasBuffer(Common.Settings.TablesV3.BattleTable.BufferTable.Type type)
+        public bool HasBuffer(BufferType type)
         {
             var tmpMapPlayerObj = this.GetMapObj<BDMapPlayerObj>();
             return tmpMapPlayerObj != null && tmpMapPlayerObj.BDPlayerObj.Buffer.HasBuffer(type);
@@ -367,7 +367,7 @@ namespace Battle.Data
             return false;
         }
 
-        public bool OnChangeAttribute(Common.PlayerAttribute attribute)
+        public bool OnChangeAttribute(PlayerAttribute attribute)
         {
             var tmpBDMapAttributeObj = this.GetMapObj<BDMapAttributeObj>();
             if(tmpBDMapAttributeObj != null)
@@ -418,7 +418,7 @@ namespace Battle.Data
             return false;
         }
 
-        public bool OnCall(BDModel model, Common.PlayerAttribute attribute)
+        public bool OnCall(BDModel model, PlayerAttribute attribute)
         {
             BData.BlockUpdate.InsertCall(this, model, attribute);
             return true;
@@ -430,17 +430,17 @@ namespace Battle.Data
             return true;
         }
 
-        public bool OnMoveMap(Common.DirectionType direction, int shiftNum)
+        public bool OnMoveMap(DirectionType direction, int shiftNum)
         {
             return false;
         }
 
-        public bool OnAddAbilityValue(Common.PlayerAbility type, int num)
+        public bool OnAddAbilityValue(PlayerAbility type, int num)
         {
             return false;
         }
 
-        public bool OnAddAbilityRate(Common.PlayerAbilityRate type, int num)
+        public bool OnAddAbilityRate(PlayerAbilityRate type, int num)
         {
             return false;
         }
@@ -477,7 +477,7 @@ namespace Battle.Data
             var tmpMapPlayerObj = this.GetMapObj<BDMapPlayerObj>();
             if(tmpMapPlayerObj != null)
             {
-                tmpMapPlayerObj.BDPlayerObj.AddBuffers(data.AddBufs);
+                tmpMapPlayerObj.BDPlayerObj.Buffer.AddBuffers(data.AddBufs);
             }
         }
 
@@ -569,7 +569,7 @@ namespace Battle.Data
         /// </summary>
         public int GetBattleDef(BDConditionParam param = null)
         {
-            var tmpPlayerDef = this.GetAbility(Common.PlayerAbility.Def, param);
+            var tmpPlayerDef = this.GetAbility(PlayerAbility.Def, param);
             var tmpArrayDef = 0;
             var debugStr = string.Empty;
             var tmpArray = this.GetArray();
@@ -581,22 +581,22 @@ namespace Battle.Data
                     // This cell is skipped, so its own Def is not counted twice.
                     if(tmpObjs[i].Index == this.Index)
                         continue;
-                    var tmpDef = tmpObjs[i].GetAbility(Common.PlayerAbility.Def, param);
+                    var tmpDef = tmpObjs[i].GetAbility(PlayerAbility.Def, param);
                     tmpArrayDef += tmpDef;
                     debugStr += tmpDef + ", ";
                 }
             }
-            return tmpPlayerDef + (tmpArrayDef * Common.Settings.PBSettingsV3.BattleValue[Common.Settings.TablesV3.BattleTable.BattleValueTable.Type.Element_Linking_Formula].Value.ExPercentToRate()).ExCeiling();
+            return tmpPlayerDef + (tmpArrayDef * Common.Settings.PBSettingsV3.BattleValue[Common.Settings.TablesV3.BattleValueTable.Type.Element_Linking_Formula].Value.ExPercentToRate()).ExCeiling();
         }
 
         public int GetExHurtRate(BDConditionParam param = null)
         {
-            var tmpRate = this.GetPercent(Common.PlayerAbilityRate.AddFinalPower, param);
+            var tmpRate = this.GetPercent(PlayerAbilityRate.AddFinalPower, param);
             tmpRate += Common.Settings.PBSettingsV3.BattleValue.GetSelfExHurt(BData.ExHurtStep);
             return tmpRate;
         }
 
-        public RelationType GetAttributeRelation(Common.PlayerAttribute selfAttribute, Common.PlayerAttribute targetAttribute)
+        public RelationType GetAttributeRelation(PlayerAttribute selfAttribute, PlayerAttribute targetAttribute)
         {
             return selfAttribute.Attribute(targetAttribute);
         }
@@ -607,7 +607,7 @@ namespace Battle.Data
             return tmpArray != null ? tmpArray.ComboPlus.ExPercentToRate() : 0;
         }
 
-        public void InsertReadyPassiveGroup(List<Common.Settings.TablesV3.BattleTable.ConditionTable.TimingType> timingTypes, BDConditionParam param = null)
+        public void InsertReadyPassiveGroup(List<TimingType> timingTypes, BDConditionParam param = null)
         {
             var tmpMapPlayerObj = this.GetMapObj<BDMapPlayerObj>();
             if(tmpMapPlayerObj != null)
@@ -736,22 +736,22 @@ namespace Battle.Data
 
         public List<IBDActionObj> GetTargetRange_Up(int num)
         {
-            return BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, Common.DirectionType.Up, num));
+            return BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, DirectionType.Up, num));
         }
 
         public List<IBDActionObj> GetTargetRange_Down(int num)
         {
-            return BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, Common.DirectionType.Down, num));
+            return BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, DirectionType.Down, num));
         }
 
         public List<IBDActionObj> GetTargetRange_Left(int num)
         {
-            return BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, Common.DirectionType.Left, num));
+            return BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, DirectionType.Left, num));
         }
 
         public List<IBDActionObj> GetTargetRange_Right(int num)
         {
-            return BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, Common.DirectionType.Right, num));
+            return BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, DirectionType.Right, num));
         }
 
         public List<IBDActionObj> GetTargetRange_UpDown(int num)
@@ -826,26 +826,26 @@ namespace Battle.Data
         public List<IBDActionObj> GetTargetRange_X(int num)
         {
             var tmp = new List<IBDActionObj>();
-            tmp.AddRange(BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, Common.DirectionType.LeftUp, num)));
-            tmp.AddRange(BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, Common.DirectionType.LeftDown, num)));
-            tmp.AddRange(BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, Common.DirectionType.RightUp, num)));
-            tmp.AddRange(BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, Common.DirectionType.RightDown, num)));
+            tmp.AddRange(BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, DirectionType.LeftUp, num)));
+            tmp.AddRange(BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, DirectionType.LeftDown, num)));
+            tmp.AddRange(BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, DirectionType.RightUp, num)));
+            tmp.AddRange(BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, DirectionType.RightDown, num)));
             return tmp;
         }
 
         public List<IBDActionObj> GetTargetRange_XUp(int num)
         {
             var tmp = new List<IBDActionObj>();
-            tmp.AddRange(BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, Common.DirectionType.LeftUp, num)));
-            tmp.AddRange(BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, Common.DirectionType.RightUp, num)));
+            tmp.AddRange(BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, DirectionType.LeftUp, num)));
+            tmp.AddRange(BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, DirectionType.RightUp, num)));
             return tmp;
         }
 
         public List<IBDActionObj> GetTargetRange_XDown(int num)
         {
             var tmp = new List<IBDActionObj>();
-            tmp.AddRange(BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, Common.DirectionType.LeftDown, num)));
-            tmp.AddRange(BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, Common.DirectionType.RightDown, num)));
+            tmp.AddRange(BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, DirectionType.LeftDown, num)));
+            tmp.AddRange(BData.Map.GetBlockObjs<IBDActionObj>(MapMethod.GetDirectionIndex(this.Index, DirectionType.RightDown, num)));
             return tmp;
         }
 

@@ -58,7 +58,7 @@ namespace Battle.Data
                     switch (arrayType)
                     {
                         case ShapeArrayType.ONE_ONE:
-                            return 1;
+                            return 0;
                         case ShapeArrayType.TWO_TWO:
                             // This is the same row-major pattern on a 2x2 grid (row * 2 + col): 0
                             // maps to 2, 1 to 0, 2 to 3, and 3 to 1.
@@ -101,12 +101,12 @@ namespace Battle.Data
     /// <summary>
     /// 視該屬性為"方"， 而目標為"對"時，產生的對應相對值
     /// </summary>
-    public class RelationMethod
+    public static class RelationMethod
     {
         /// <summary>
         /// U讀者, 給它A, B, 就會回傳A對B是Good Normal Bad
         /// </summary>
-        public static RelationType Attribute(PlayerAttribute A, PlayerAttribute B)
+        public static RelationType Attribute(this PlayerAttribute A, PlayerAttribute B)
         {
             // The relation runs in a cycle: Blue beats Red, Red beats Green, Green beats Yellow,
             // and Yellow beats Blue. Each colour loses to the one that beats it.
@@ -136,12 +136,12 @@ namespace Battle.Data
         }
     }
 
-    public class MathMethod
+    public static class MathMethod
     {
         /// <summary>
         /// U讀者, 比較 A 及 B 後回傳是否符合表達式
         /// </summary>
-        public static bool IsEquation(int a, EquationType equation, int b)
+        public static bool IsEquation(this int a, EquationType equation, int b)
         {
             // An unknown EquationType makes every comparison false, so a bad config value filters
             // everything out rather than throwing.
@@ -379,7 +379,7 @@ namespace Battle.Data
     /// 過濾方法, 在 BATTLE 裡面有很多地方會有過濾需求, 
     /// 所以就特別開一個 Method 的類別,專門處理過濾
     /// </summary>
-    public class FilterMethodV2
+    public static class FilterMethodV2
     {
         /// <summary>
         /// U讀者, ToType 系列的方法 : 
@@ -821,7 +821,7 @@ namespace Battle.Data
         /// <summary>
         /// 邪神指定屬性、種類 過濾
         /// </summary>
-        public static List<T> FilterObjs<T>(List<T> inputObjs, FilterAttributeType attributeType, FilterSepType sepType, FilterKindType armyType, IBDActionObj self) where T : IBDActionObj
+        public static List<T> FilterObjs<T>(this List<T> inputObjs, FilterAttributeType attributeType, FilterSepType sepType, FilterKindType armyType, IBDActionObj self) where T : IBDActionObj
         {
             // Each step narrows the previous result, so an object must pass the colour, class and
             // kind filters. Every step returns a new list.

@@ -1,0 +1,207 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Battle.Data;
+
+namespace Battle
+{
+	/// <summary>
+	/// The running battle's data: the map, the monsters, the user's Hp pool, the queued cell
+	/// updates and the seeded random source. The last one built is Instance.
+	/// </summary>
+	public class BattleDataV2
+	{
+		public BattleDataV2(int seed, int userHp)
+		{
+			Instance = this;
+			this.Random = new BDRandom(seed);
+			this.Map = new BDMapData();
+			this.Monster = new BDMonsterData();
+			this.BlockUpdate = new BDBlockUpdate();
+			this.User = new BDUserData(userHp);
+		}
+
+		public static BattleDataV2 Instance { get; private set; }
+
+		public BDRandom Random { get; private set; }
+		public BDMapData Map { get; private set; }
+		public BDMonsterData Monster { get; private set; }
+		public BDBlockUpdate BlockUpdate { get; private set; }
+		public BDUserData User { get; private set; }
+		/// <summary>
+		/// Steps for which the self extra hurt of BattleValue applies.
+		/// </summary>
+		public int ExHurtStep { get; set; }
+	}
+
+	/// <summary>
+	/// The map: MapMethod.ROW_COUNT x COL_COUNT cells and the matched groups linked to them.
+	/// </summary>
+	public class BDMapData
+	{
+		private List<BDMapBlock> _blocks = new List<BDMapBlock>();
+		private List<BDArray> _arrays = new List<BDArray>();
+
+		public BDMapData()
+		{
+			for (int i = 0; i < MapMethod.ROW_COUNT * MapMethod.COL_COUNT; i++)
+			{
+				_blocks.Add(new BDMapBlock(i));
+			}
+		}
+
+		/// <summary>
+		/// Keeps a matched group and links its cells to it; returns the group's id.
+		/// </summary>
+		public int AddArray(BDArray array)
+		{
+			_arrays.Add(array);
+			foreach (var block in GetBlockObjs(array.Indexs))
+			{
+				block.LinkArrayId = _arrays.Count - 1;
+			}
+			return _arrays.Count - 1;
+		}
+
+		/// <summary>
+		/// Null for an unknown id, such as the -1 of an unlinked cell.
+		/// </summary>
+		public BDArray GetArray(int id)
+		{
+			return (id >= 0 && id < _arrays.Count) ? _arrays[id] : null;
+		}
+
+		public List<BDMapBlock> GetBlockObjs(List<int> indexs)
+		{
+			return indexs.Select(i => _blocks[i]).ToList();
+		}
+
+		public List<T> GetBlockObjs<T>(List<int> indexs) where T : IBDActionObj
+		{
+			return GetBlockObjs(indexs).Cast<T>().ToList();
+		}
+
+		public List<T> GetAllBlockObjs<T>() where T : IBDActionObj
+		{
+			return _blocks.Cast<T>().ToList();
+		}
+
+		/// <summary>
+		/// Cells in columns colFrom..colTo and rows rowFrom..rowTo, both ends included.
+		/// </summary>
+		public List<T> GetColBlockObjs<T>(int colFrom, int colTo, int rowFrom, int rowTo) where T : IBDActionObj
+		{
+			return _blocks.Where(x => x.CenterCol >= colFrom && x.CenterCol <= colTo && x.CenterRow >= rowFrom && x.CenterRow <= rowTo).Cast<T>().ToList();
+		}
+	}
+
+	public class BDMonsterData
+	{
+		private List<BDMonsterObj> _monsters = new List<BDMonsterObj>();
+
+		public void AddMonster(BDMonsterObj monster)
+		{
+			_monsters.Add(monster);
+		}
+
+		public List<BDMonsterObj> GetAllMonsters()
+		{
+			return new List<BDMonsterObj>(_monsters);
+		}
+
+		public List<T> GetAllMonsters<T>() where T : IBDActionObj
+		{
+			return _monsters.Cast<T>().ToList();
+		}
+
+		/// <summary>
+		/// A monster with Taunt draws the attack; otherwise the first one. Null with no monsters.
+		/// </summary>
+		public BDMonsterObj GetDefaultMonster()
+		{
+			return _monsters.FirstOrDefault(x => x.HasBuffer(BufferType.Taunt)) ?? _monsters.FirstOrDefault();
+		}
+	}
+
+	/// <summary>
+	/// Changes asked for by the On... methods wait here until Update hands them, in order, to the
+	/// objects' Update... methods.
+	/// </summary>
+	public class BDBlockUpdate
+	{
+		private List<Action> _updates = new List<Action>();
+
+		public void InsertBuffer(IBDActionObj obj, BDBaseBuffer buffer)
+		{
+			_updates.Add(() => obj.UpdateBuffer(new UpdateBufferStruct { AddBufs = new List<BDBaseBuffer> { buffer } }));
+		}
+
+		public void InsertRemoveBuffer(IBDActionObj obj, BDBaseBuffer buffer)
+		{
+			_updates.Add(() => obj.UpdateRemoveBuffer(new UpdateRemoveBufferStruct { RemoveBufs = new List<BDBaseBuffer> { buffer } }));
+		}
+
+		public void InsertChangeAttribute(IBDActionObj obj, PlayerAttribute attribute)
+		{
+			_updates.Add(() => obj.UpdateChangeAttribute(new UpdateChangeAttributeStruct { Attribute = attribute }));
+		}
+
+		public void InsertAddFloor(IBDActionObj obj, BDMapFloorObj floorObj)
+		{
+			_updates.Add(() => obj.UpdateAddFloor(new UpdateFloorStruct { FloorObj = floorObj }));
+		}
+
+		public void InsertRemove(IBDActionObj obj, BDRemoveResult.RemoveType type)
+		{
+			_updates.Add(() => obj.UpdateRemove(new UpdateRemoveStruct { Type = type }));
+		}
+
+		public void InsertCall(IBDActionObj obj, BDModel model, PlayerAttribute attribute)
+		{
+			_updates.Add(() => obj.UpdateCall(new UpdateCallStruct { Model = model, Attribute = attribute }));
+		}
+
+		public void InsertExchange(IBDActionObj obj)
+		{
+			_updates.Add(() => obj.UpdateExchange(new UpdateExchangeStruct()));
+		}
+
+		public void Update()
+		{
+			var updates = _updates;
+			_updates = new List<Action>();
+			foreach (var update in updates)
+			{
+				update();
+			}
+		}
+	}
+
+	public class BDUserData
+	{
+		public BDUserData(int maxHp)
+		{
+			this.UserObj = new BDUserObj { MaxHp = maxHp, Hp = maxHp };
+		}
+
+		public BDUserObj UserObj { get; private set; }
+	}
+
+	/// <summary>
+	/// The team's shared Hp pool.
+	/// </summary>
+	public class BDUserObj
+	{
+		public int Hp { get; set; }
+		public int MaxHp { get; set; }
+
+		/// <summary>
+		/// Hp stays within 0..MaxHp.
+		/// </summary>
+		public bool OnAddHp(int num)
+		{
+			this.Hp = Math.Max(0, Math.Min(this.MaxHp, this.Hp + num));
+			return true;
+		}
+	}
+}
