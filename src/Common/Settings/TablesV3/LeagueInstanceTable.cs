@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Common.Resource;
 using Engine.TableV3;
+using Newtonsoft.Json;
 
 
 namespace Common.Settings.TablesV3

@@ -3,6 +3,7 @@ using System;
 
 
 using Engine.TableV3;
+using Newtonsoft.Json;
 
 namespace Common.Settings.TablesV3 {
 	public class LeagueTable : TableBase<LeagueTable.Row>  {

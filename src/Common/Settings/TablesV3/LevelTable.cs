@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Engine.TableV3;
+using Newtonsoft.Json;
 
 namespace Common.Settings.TablesV3
 {

@@ -1,4 +1,5 @@
 using Engine.TableV3;
+using Newtonsoft.Json;
 
 namespace Common.Settings.TablesV3
 {

@@ -1,5 +1,6 @@
 using System;
 using Engine.TableV3;
+using Newtonsoft.Json;
 
 namespace Common.Settings.TablesV3
 {

@@ -1,0 +1,13 @@
+using Engine.TableV3;
+
+namespace Common.Settings.TablesV3
+{
+    public class DialogueTable : TableBase<DialogueTable.Row>
+    {
+        public class Row : TableRowBase
+        {
+            [JsonName(0)]
+            public override int Id { get; set; }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Engine.TableV3;
+
+namespace Common.Settings.TablesV3
+{
+    public class TokenTable : TableBase<TokenTable.Row>
+    {
+        public class Row : TableRowBase
+        {
+            [JsonName(0)]
+            public override int Id { get; set; }
+
+            [JsonName(1)]
+            public string Name { get; set; }
+        }
+    }
+}
