@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Text;
 using Newtonsoft.Json.Linq;
 
@@ -69,7 +68,7 @@ namespace Engine.TableV3
             {
                 if (_data == null)
                 {
-                    _data = JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", DataFile + ".json")));
+                    _data = JObject.Parse(UnityEngine.Resources.Load<UnityEngine.TextAsset>(DataFile).text);
                 }
                 return _data;
             }
