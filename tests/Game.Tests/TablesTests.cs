@@ -123,6 +123,9 @@ namespace Game.Tests
             Assert.Equal(new[] { ResourceItemType.GOLD, ResourceItemType.ITEM_UP }, items.Select(i => i.ResourceType));
             Assert.Equal(new[] { 500, 3 }, items.Select(i => i.Count));
             Assert.Equal(new[] { "Gold", "Power Stone" }, items.Select(i => i.ResourceName));
+            var card = items[1].AddSmallCardObj(new UnityEngine.GameObject("parent"));
+            Assert.Equal("Power Stone", card.transform.Find("Name").GetComponent<UnityEngine.UI.Text>().text);
+            Assert.Equal("3", card.transform.Find("Count").GetComponent<UnityEngine.UI.Text>().text);
             Assert.Empty(PBSettingsV3.LeagueInstance.Reward.GetResoureItemsById(2));
             Assert.Throws<IndexOutOfRangeException>(() => PBSettingsV3.LeagueInstance.Reward.GetResoureItemsById(9));
 
