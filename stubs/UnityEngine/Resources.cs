@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.Resources: reads the project's assets from the Resources folder beside
-// the program (src/Assets/Resources, copied to the output folder). Loaded assets are cached by path.
+// the program (src/Assets/Resources, copied to the output folder as Assets/Resources). Loaded assets
+// are cached by path.
 //
 // A view (prefab) is <path>.json:
 //   { "name": "Panel", "active": true,
@@ -33,7 +34,7 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, Object> Cache = new Dictionary<string, Object>();
 
-        public static string Root = Path.Combine(AppContext.BaseDirectory, "Resources");
+        public static string Root = Path.Combine(AppContext.BaseDirectory, "Assets", "Resources");
 
         public static T Load<T>(string path) where T : Object
         {
