@@ -6,7 +6,7 @@ using Newtonsoft.Json.Linq;
 namespace Engine.TableV3
 {
     /// <summary>
-    /// Loads the tables from the shipped data (Resources/Tables.json: key -> rows, each row an array
+    /// Loads the tables from the shipped data (Resources "Tables": key -> rows, each row an array
     /// by column). A key such as "#star#string" names the class StarTable.StringTable.
     /// </summary>
     public class TableManager
