@@ -17,5 +17,7 @@ namespace HeavyDutyInspector
         public CommentAttribute(string comment, CommentType messageType = CommentType.None, int order = 0)
         {
         }
+
+        public int space { get; set; }
     }
 }

@@ -106,4 +106,12 @@ namespace UnityEngine.Events
             }
         }
     }
+
+    public class UnityEvent<T0, T1> : UnityEventBase
+    {
+        public void Invoke(T0 arg0, T1 arg1)
+        {
+            InvokePersistent(new object[] { arg0, arg1 });
+        }
+    }
 }

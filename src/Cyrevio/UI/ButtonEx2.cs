@@ -1,0 +1,8 @@
+using UnityEngine.UI;
+
+namespace Cyrevio.UI
+{
+    public class ButtonEx2 : Button
+    {
+    }
+}

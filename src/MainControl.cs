@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// The start: sits on the root canvas object; Awake makes it the instance and that canvas the
+/// current one, and loads the tables.
+/// </summary>
+public class MainControl : MonoBehaviour
+{
+    public static MainControl Instance { get; private set; }
+    /// <summary> The canvas that screens are added to. </summary>
+    public static GameObject NowCanvas { get; set; }
+
+    public GameObject LoadingResMask;
+
+    void Awake()
+    {
+        Instance = this;
+        NowCanvas = gameObject;
+    }
+
+    public void ShowLoadingResMask()
+    {
+        LoadingResMask.SetActive(true);
+        LoadingResMask.transform.SetAsLastSibling();
+    }
+
+    public void HideLoadingResMask()
+    {
+        LoadingResMask.SetActive(false);
+    }
+}
