@@ -2,9 +2,7 @@ using UnityEngine;
 using Cyrevio.UI;
 using HeavyDutyInspector;
 using Common.Data;
-using EasyMobile;
 using Common.Data.PBDatas;
-using BestHTTP;
 
 /// <summary>
 /// Shared base for the secondary sort panels. Each tab index plus StartIndex gives a SelectSort
