@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Battle.Data;
+using Common.Settings;
+using Common.Settings.TablesV3;
 
 namespace Battle
 {
@@ -11,8 +13,9 @@ namespace Battle
 	/// </summary>
 	public class BattleDataV2
 	{
-		public BattleDataV2(int seed, int userHp)
+		public BattleDataV2(int seed, int userHp, int battleId = 0)
 		{
+			this.Steps = new BDStepData(battleId);
 			Instance = this;
 			this.Random = new BDRandom(seed);
 			this.Map = new BDMapData();
@@ -24,6 +27,7 @@ namespace Battle
 		public static BattleDataV2 Instance { get; private set; }
 
 		public BDRandom Random { get; private set; }
+		public BDStepData Steps { get; private set; }
 		public BDMapData Map { get; private set; }
 		public BDMonsterData Monster { get; private set; }
 		public BDBlockUpdate BlockUpdate { get; private set; }
@@ -95,9 +99,71 @@ namespace Battle
 		}
 	}
 
+	/// <summary>
+	/// The battle's steps (waves) from its Battle2 battle row: Step1..StepNum name the step rows.
+	/// </summary>
+	public class BDStepData
+	{
+		public BDStepData(int battleId)
+		{
+			this.BattleRow = PBSettingsV3.Battle2.Battle[battleId];
+		}
+
+		public Battle2Table.BattleTable.Row BattleRow { get; private set; }
+		/// <summary>
+		/// The step under way, 1..StepNum; 0 before the first.
+		/// </summary>
+		public int NowStep { get; private set; }
+
+		public int GoNextStep()
+		{
+			return ++this.NowStep;
+		}
+
+		public Battle2Table.StepTable.Row GetStepRow(int step)
+		{
+			return PBSettingsV3.Battle2.Step[(int)this.BattleRow["step_" + step]];
+		}
+	}
+
 	public class BDMonsterData
 	{
 		private List<BDMonsterObj> _monsters = new List<BDMonsterObj>();
+
+		/// <summary>
+		/// The step's monsters take the place of the last step's. Slot i of the step row names a
+		/// monster form, whose item at the slot's level is the monster; the slot gives its place,
+		/// attribute and Hp, the step's preparation time its CD. Returns them as the view shows them.
+		/// </summary>
+		public Json CreateMonster(int step)
+		{
+			var stepRow = BattleDataV2.Instance.Steps.GetStepRow(step);
+			var views = new List<object>();
+			_monsters.Clear();
+			for (int i = 1; i <= stepRow.MonsterNum; i++)
+			{
+				var form = PBSettingsV3.Battle2.MonsterForm[(int)stepRow["monster_" + i]];
+				var row = PBSettingsV3.Battle2.Monster[(int)form["items_" + stepRow["lv_" + i]]];
+				var model = new BDModel { Kind = (PlayerKind)row.Kind, OId = row.KindRefId };
+				model.Abilities[PlayerAbility.Hp] = (int)stepRow["hp_" + i];
+				var monster = new BDMonsterObj(model, (PlayerAttribute)(int)stepRow["type_" + i], i - 1, (int)stepRow["location_" + i], (int)stepRow["size_" + i], stepRow.PreparationTime);
+				for (int j = 1; j <= row.MaxOpenSkill; j++)
+				{
+					monster.Actives.AddRange(BDActive.GetOpenSkills(monster, PBSettingsV3.Skill.DefS[(int)row["open_skill_" + j]].GetStructs(), true));
+				}
+				_monsters.Add(monster);
+				views.Add(new { Index = monster.ObjIndex, Id = row.Id, OId = row.KindRefId, row.IsBoss, monster.Attribute, monster.LocationRange, monster.Hp, monster.CD });
+			}
+			return Json.Parse(views);
+		}
+
+		/// <summary>
+		/// True when a monster has an open action, played before the first round.
+		/// </summary>
+		public bool IsHaveOpenActionMonster()
+		{
+			return _monsters.Exists(x => x.Actives.Exists(a => a.IsOpenAction));
+		}
 
 		public void AddMonster(BDMonsterObj monster)
 		{

@@ -131,7 +131,7 @@ namespace Game.Tests
 
             var battle2 = PBSettingsV3.Battle2;
             Assert.Equal(1, battle2.Battle[1].StepNum);
-            Assert.Equal(2001, battle2.Step[1].Monster1);
+            Assert.Equal(1, battle2.Step[1].Monster1);
             Assert.Equal(0, battle2.Step[1].Monster2);
             Assert.Equal(2001, battle2.MonsterForm[1].Items1);
             Assert.Equal(101, battle2.Monster[2001].KindRefId);
