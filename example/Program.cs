@@ -30,6 +30,18 @@ static class Program
         Tap(classify, "Camp/Water");
         Print(classify);
         Click(classify, "OkBtn");
+
+        // J17 battle step start, in a battle of two steps
+        var battle = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Battle/BattleController"));
+        new Battle.BattleDataV2(1, 100, 2);
+        var stepStart = new Battle.BDState_StepStart();
+        for (int i = 0; i < 2; i++)
+        {
+            stepStart.UpdateData();
+            battle.GetComponent<Battle.BattleControllerV2>().StartCoroutine(stepStart.UpdateView());
+            Print(battle);
+            Console.WriteLine("next state: " + stepStart.NextStateParam().StateType);
+        }
     }
 
     static void Click(GameObject screen, string path)
