@@ -2,6 +2,7 @@
 // opens each screen through its own opener, taps like a user and prints what the screen shows.
 using System;
 using System.Collections.Generic;
+using Common.Data.PBDatas;
 using Cyrevio.UI;
 using UnityEngine;
 using UnityEngine.UI;
@@ -30,6 +31,14 @@ static class Program
         Tap(classify, "Camp/Water");
         Print(classify);
         Click(classify, "OkBtn");
+
+        // J26 roster slot for a player of the roster handed over
+        PBDatas.PlayerData.SetData(Engine.Json.Parse("{'players':[{'pid':'p1','cid':1001,'born':2,'level':12,'break':1}],"
+            + "'team':['p1'],'defance_team':['p1']}"));
+        var slot = BoxSmallCard.addObject(MainControl.NowCanvas, "p1", r => Console.WriteLine("slot tapped: pid " + r[0] + ", cid " + r[2]));
+        Print(slot);
+        Console.WriteLine("  attack and defence team icon: " + slot.transform.Find("Team/Both").gameObject.activeSelf);
+        Click(slot, "smallCard/" + slot.GetComponentInChildren<Button>().name);
     }
 
     static void Click(GameObject screen, string path)

@@ -26,7 +26,7 @@ namespace Common.Players
         public GameObject AddSmallCardObj(GameObject parent, object[] param = null)
         {
             GameObject prefab = Resources.Load("prefabs/Card/PlayerSmallCardV2", typeof(GameObject)) as GameObject;
-            GameObject go = Object.Instantiate(prefab, parent.transform);
+            GameObject go = parent.ExAddChild(prefab);
             go.GetComponent<PlayerSmallCardV2>().ResetUI(this, param);
             return go;
         }
