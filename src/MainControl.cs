@@ -1,8 +1,9 @@
+using Common.Settings;
 using UnityEngine;
 
 /// <summary>
 /// The start: sits on the root canvas object; Awake makes it the instance and that canvas the
-/// current one, and loads the tables.
+/// current one, and loads the tables afresh from the shipped data.
 /// </summary>
 public class MainControl : MonoBehaviour
 {
@@ -16,6 +17,7 @@ public class MainControl : MonoBehaviour
     {
         Instance = this;
         NowCanvas = gameObject;
+        PBSettingsV3.Reset();
     }
 
     public void ShowLoadingResMask()

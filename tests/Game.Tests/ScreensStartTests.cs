@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Common.Settings;
 using Cyrevio.UI;
 using UnityEngine;
 using UnityEngine.UI;
@@ -16,6 +17,17 @@ public class ScreensStartTests
     static void Click(Component screen, string path)
     {
         screen.transform.Find(path).GetComponent<Button>().onClick.Invoke();
+    }
+
+    [Fact]
+    public void MainControlBootsWithCanvasAndTables()
+    {
+        PBSettingsV3.String.AddRow(new Common.Settings.TablesV3.StringTable.Row { Id = 1, Msg = "not shipped" });
+        var root = Object.Instantiate(Resources.Load<GameObject>("Main"));
+        Assert.Same(root, MainControl.NowCanvas);
+        Assert.Same(root.GetComponent<MainControl>(), MainControl.Instance);
+        Assert.False(PBSettingsV3.String.ContainsRow(1));
+        Assert.Equal("No rank", PBSettingsV3.String[1822].Msg);
     }
 
     [Fact]
