@@ -29,6 +29,15 @@ public static class ObjectExtension
         return result;
     }
 
+    /// <summary>
+    /// A copy through JSON: the public members that serialize are copied, the rest keep their
+    /// defaults.
+    /// </summary>
+    public static T DeepClone<T>(this T obj)
+    {
+        return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(Newtonsoft.Json.JsonConvert.SerializeObject(obj));
+    }
+
     static string getObjectJson(object model)
     {
         return Json.Parse(model).ToString();

@@ -45,6 +45,11 @@ namespace Engine
             }
         }
 
+        public bool IsObject
+        {
+            get { return _token.Type == JTokenType.Object; }
+        }
+
         public int Count
         {
             get
