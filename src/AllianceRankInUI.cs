@@ -7,7 +7,6 @@ using Assets.Alliance.Scripts.Enums;
 using System;
 using Cyrevio.UI;
 using Engine.Net;
-using Assets.Alliance.Scripts.JsonStructure;
 
 public class AllianceRankInUI : MonoBehaviour
 {

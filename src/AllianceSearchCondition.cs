@@ -1,5 +1,4 @@
 using UnityEngine;
-using P31RestKit;
 using UnityEngine.UI;
 using HeavyDutyInspector;
 using Assets.Alliance.Scripts;

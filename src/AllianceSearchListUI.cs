@@ -1,5 +1,4 @@
 using System;
-using P31RestKit;
 using System.Linq;
 using System.Collections;
 using System.Collections.Generic;

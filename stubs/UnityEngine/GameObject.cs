@@ -186,6 +186,18 @@ namespace UnityEngine
                 .Where(c => type.IsInstanceOfType(c));
         }
 
+        public void SendMessage(string methodName, object value)
+        {
+            foreach (var component in components.OfType<MonoBehaviour>().ToList())
+            {
+                var method = component.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+                if (method != null)
+                {
+                    method.Invoke(component, new[] { value });
+                }
+            }
+        }
+
         public static GameObject Find(string name)
         {
             return Roots.SelectMany(r => r.transform.Walk()).FirstOrDefault(go => go.activeInHierarchy && go.name == name);

@@ -75,9 +75,34 @@ namespace UnityEngine.UI
         }
     }
 
+    public class InputField : Selectable
+    {
+        public class OnChangeEvent : UnityEvent<string>
+        {
+        }
+
+        [SerializeField] string _text = "";
+        public Graphic placeholder;
+        public OnChangeEvent onValueChanged = new OnChangeEvent();
+
+        public string text
+        {
+            get { return _text; }
+            set
+            {
+                if (_text != value)
+                {
+                    _text = value;
+                    onValueChanged.Invoke(value);
+                }
+            }
+        }
+    }
+
     public class LayoutElement : Behaviour
     {
         public float preferredWidth { get; set; }
+        public float preferredHeight { get; set; }
     }
 
     public class Shadow : Behaviour
