@@ -1,4 +1,5 @@
 using UnityEngine;
+using Engine.Net;
 
 /// <summary>
 /// The start: sits on the root canvas object; Awake makes it the instance and that canvas the
@@ -11,11 +12,14 @@ public class MainControl : MonoBehaviour
     public static GameObject NowCanvas { get; set; }
 
     public GameObject LoadingResMask;
+    /// <summary> The game server's address (a setting of the start object; the host may change it). </summary>
+    public string ServerPath;
 
     void Awake()
     {
         Instance = this;
         NowCanvas = gameObject;
+        NetManager.Init(NetMode.Version1, () => ServerPath);
     }
 
     public void ShowLoadingResMask()

@@ -1,8 +1,8 @@
 // Stand-in for the game server: a small HTTP server on 127.0.0.1 (port from the host's setting)
 // that answers the alliance requests from its own small alliance list. A POST carries
 // {"ssid", "session", "requests": [{"rid", "data"}]}; the answer is [{"rid", "status", "result"}].
-//   452 alliance list: type 1 the recommended (joinable) alliances, type 2 a search by name part,
-//       least ability ("limit") and joinable only ("full"); one page ("page", from 1) of PageSize.
+//   452 alliance list: type 1 the recommended (joinable) alliances, type 2 a search by name part
+//       (spaces left out), least ability ("limit") and joinable only ("full"); one page ("page", from 1) of PageSize.
 //   465 ranking by ability (type 1) or point (type 2): {"list", "self": [rank, row]} for the
 //       asking player (ssid); status 1 when that player is in no alliance.
 using System;
@@ -130,7 +130,7 @@ namespace GameServer
             else
             {
                 var name = (string)data["name"];
-                list = list.Where(a => string.IsNullOrEmpty(name) || a.Name.IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0)
+                list = list.Where(a => string.IsNullOrEmpty(name) || a.Name.Replace(" ", "").IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0)
                     .Where(a => a.Ability >= (long)data["limit"] && (!(bool)data["full"] || a.Member < a.Max));
             }
             return new JArray(list.Skip(((int)data["page"] - 1) * PageSize).Take(PageSize).Select(a => a.ToRow()));

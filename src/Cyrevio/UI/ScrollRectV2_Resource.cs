@@ -1,17 +1,15 @@
 using UnityEngine;
+using Cyrevio.UI;
 
-namespace Cyrevio.UI
+/// <summary>
+/// A ScrollRectV2 whose cell prefab is loaded from Resources at prefabPath.
+/// </summary>
+public class ScrollRectV2_Resource : ScrollRectV2
 {
-    /// <summary>
-    /// A ScrollRectV2 whose cell prefab is loaded from Resources at prefabPath.
-    /// </summary>
-    public class ScrollRectV2_Resource : ScrollRectV2
-    {
-        public string prefabPath;
+    public string prefabPath;
 
-        protected override GameObject CellPrefab
-        {
-            get { return prefab ?? (prefab = Resources.Load(prefabPath, typeof(GameObject)) as GameObject); }
-        }
+    protected override GameObject CellPrefab
+    {
+        get { return prefab ?? (prefab = Resources.Load(prefabPath, typeof(GameObject)) as GameObject); }
     }
 }
