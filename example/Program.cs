@@ -2,6 +2,7 @@
 // opens each screen through its own opener, taps like a user and prints what the screen shows.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Common.Data.PBDatas;
 using Cyrevio.UI;
 using UnityEngine;
@@ -51,6 +52,39 @@ static class Program
         Print(slot);
         Console.WriteLine("  attack and defence team icon: " + slot.transform.Find("Team/Both").gameObject.activeSelf);
         Click(slot, "smallCard/" + slot.GetComponentInChildren<Button>().name);
+
+        // J21-J24 alliance screens, against the game-server stand-in on a free port of 127.0.0.1
+        var server = new GameServer.Server(GameServer.Server.FreePort(), Assets.Alliance.Scripts.AllianceConfig.SINGLE_LIST_NUMS).Start();
+        MainControl.Instance.ServerPath = server.Url;
+        Engine.Net.NetManager.Control.LoginSuccess("p1", "session");
+        var rank = AllianceRankUI.addObject(MainControl.NowCanvas);
+        PrintRows(rank);
+        rank.GetComponentInChildren<AllianceRankInUI>().TabButtons[1].OnPointerClick(null);
+        PrintRows(rank);
+        Click(rank, "SearchBtn");
+        var search = rank.GetComponentInChildren<AllianceSearchListUI>();
+        search.InputObj.AllianceInpute.text = "iron";
+        Click(search.gameObject, "SearchBtn");
+        PrintRows(rank);
+        var recommend = AllianceRecommandUI.addObject(MainControl.NowCanvas);
+        PrintRows(recommend);
+        Click(recommend, "CreateBtn");
+        Print(MainControl.NowCanvas.GetComponentInChildren<AllianceCreateUI>().gameObject);
+        server.Dispose();
+    }
+
+    /// <summary>Prints the first alliance rows of a screen (rank, name, members, ability or point) and its own row.</summary>
+    static void PrintRows(GameObject screen)
+    {
+        EngineLoop.Run();
+        var rows = screen.GetComponentInChildren<ScrollRectV2_Resource>().content.GetComponentsInChildren<AllianceListRow>();
+        Console.WriteLine("[" + screen.name + "] " + rows.Length + " rows");
+        var self = screen.GetComponentInChildren<AllianceRankInUI>();
+        foreach (var row in rows.Take(5).Concat(self == null ? new AllianceListRow[0] : new[] { self.SelfInfo }))
+        {
+            Console.WriteLine("  " + (row.RankTxt.gameObject.activeSelf ? row.RankTxt.text + ". " : "")
+                + row.NameTxt.text + " " + row.MemberTxt.text + " " + row.ValueTxt.text + (self != null && row == self.SelfInfo ? " (own)" : ""));
+        }
     }
 
     static void Click(GameObject screen, string path)
