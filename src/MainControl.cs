@@ -1,5 +1,6 @@
 using Common.Settings;
 using UnityEngine;
+using Engine.Net;
 
 /// <summary>
 /// The start: sits on the root canvas object; Awake makes it the instance and that canvas the
@@ -12,12 +13,15 @@ public class MainControl : MonoBehaviour
     public static GameObject NowCanvas { get; set; }
 
     public GameObject LoadingResMask;
+    /// <summary> The game server's address (a setting of the start object; the host may change it). </summary>
+    public string ServerPath;
 
     void Awake()
     {
         Instance = this;
         NowCanvas = gameObject;
         PBSettingsV3.Reset();
+        NetManager.Init(NetMode.Version1, () => ServerPath);
     }
 
     public void ShowLoadingResMask()
