@@ -1,9 +1,7 @@
 using Common.Players;
 using Common.Resource;
 using Common.Settings;
-using Engine.Network.RESTClient.Object;
 using HeavyDutyInspector;
-using Loxodon.Framework.Contexts;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using Cyrevio.UI;
 using Common.Settings;
-using Engine.Utility;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Engine.TableV3;
 
 namespace Common.Settings.TablesV3
@@ -53,6 +54,30 @@ namespace Common.Settings.TablesV3
 
                 [JsonName(2)]
                 public int FileVersion { get; set; }
+
+                /// <summary>
+                /// One list of String table ids per guide step.
+                /// </summary>
+                [JsonName(3)]
+                public Json TalkList { get; set; }
+
+                /// <summary>
+                /// The talk lines of each step, read from the String table.
+                /// </summary>
+                public List<string[]> GetTalks()
+                {
+                    List<string[]> li = new List<string[]>();
+                    foreach (KeyValuePair<string, Json> kvp in TalkList)
+                    {
+                        string[] msg = new string[kvp.Value.Count];
+                        for (int i = 0; i < msg.Length; i++)
+                        {
+                            msg[i] = PBSettingsV3.String[(int)kvp.Value[i]].Msg;
+                        }
+                        li.Add(msg);
+                    }
+                    return li;
+                }
             }
         }
     }

@@ -1,24 +1,24 @@
 using System.Collections.Generic;
 using GuideBook;
 
-namespace Common.Data
+namespace Common.Data.PBDatas
 {
     /// <summary>
     /// The player's own records.
     /// </summary>
-    public class UserData
+    public static class UserData
     {
-        private readonly HashSet<SubPageType> _guideRecord = new HashSet<SubPageType>();
+        private static readonly HashSet<SubPageType> _guideRecord = new HashSet<SubPageType>();
 
         /// <summary>
         /// True once the operating guide of the sub page has been shown.
         /// </summary>
-        public bool IsInGuideRecord(SubPageType type)
+        public static bool IsInGuideRecord(SubPageType type)
         {
             return _guideRecord.Contains(type);
         }
 
-        public void SetGuideRecord(SubPageType type)
+        public static void SetGuideRecord(SubPageType type)
         {
             _guideRecord.Add(type);
         }

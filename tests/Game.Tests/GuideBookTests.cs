@@ -1,0 +1,118 @@
+using Cyrevio.UI;
+using GuideBook;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class GuideBookTests
+{
+    static GameObject Boot()
+    {
+        if (MainControl.Instance == null)
+        {
+            Object.Instantiate(Resources.Load<GameObject>("Main"));
+        }
+        return MainControl.NowCanvas;
+    }
+
+    static GuideBookController Open(MainPageType main, SubPageType sub)
+    {
+        GuideBookController.Show(main, sub);
+        EngineLoop.Run();
+        return Boot().transform.Find("GuideBookController").GetComponent<GuideBookController>();
+    }
+
+    static void Click(Component root, string path)
+    {
+        root.transform.Find(path).GetComponent<Button>().onClick.Invoke();
+        EngineLoop.Run();
+    }
+
+    [Fact]
+    public void GuideBookShowsTabsPagesAndHidesTheCanvasUntilClosed()
+    {
+        var canvas = Boot();
+        var other = new GameObject("Other");
+        other.transform.SetParent(canvas.transform);
+        var otherCanvas = other.AddComponent<Canvas>();
+        var book = Open(MainPageType.NONE, SubPageType.None);
+        Assert.True(other.transform.parent != canvas.transform && !otherCanvas.enabled);
+        Assert.True(book.MainPageTabBtn[1].IsOn && !book.MainPageTabBtn[0].IsOn);
+        var cells = book.SubTabBtnScrollRect.content;
+        Assert.Equal(8, cells.childCount);
+        Assert.Equal("Edit team", cells.GetChild(0).GetComponent<SubTabBtn>().TxName.text);
+        Assert.True(cells.GetChild(0).GetComponent<TabButton>().IsOn && !cells.GetChild(1).GetComponent<TabButton>().IsOn);
+        Assert.Equal("1/3", book.PageSelector.PageTxt.text);
+        Assert.Equal("guide_4_1", book.ImgPage.texture.name);
+        Assert.True(book.ObjOperator.activeSelf);
+
+        Click(book, "PageSelector/NextBtn");
+        Assert.Equal("guide_4_2", book.ImgPage.texture.name);
+        cells.GetChild(1).GetComponent<TabButton>().OnPointerClick(null);
+        Assert.Equal("guide_5_1", book.ImgPage.texture.name);
+        Assert.Equal("1/1", book.PageSelector.PageTxt.text);
+        Assert.False(book.ObjOperator.activeSelf);
+        book.MainPageTabBtn[3].OnPointerClick(null);
+        EngineLoop.Run();
+        Assert.Equal(3, cells.childCount);
+        Assert.Equal("guide_16_1", book.ImgPage.texture.name);
+        book.OnChangePage(0);
+        Assert.Equal("guide_16_1", book.ImgPage.texture.name);
+
+        Click(book, "CloseBtn");
+        Assert.True(book == null && other.transform.parent == canvas.transform && otherCanvas.enabled);
+        Object.Destroy(other);
+
+        // a sub page outside the main tab leaves the list and the page empty
+        book = Open(MainPageType.CITY, SubPageType.EditTeam);
+        Assert.True(book.MainPageTabBtn[2].IsOn);
+        Assert.Equal(0, book.SubTabBtnScrollRect.content.childCount);
+        Assert.Null(book.ImgPage.texture);
+        book.OnClose();
+    }
+
+    [Fact]
+    public void OperateGuidesPlayTheirStepsWithTalksAndCloseAfterTheLast()
+    {
+        var canvas = Boot();
+        GuideOperatePanel.CheckCreateOperate(canvas, SubPageType.Enhance);
+        GuideOperatePanel.CheckCreateOperate(canvas, SubPageType.EditTeam);
+        EngineLoop.Run();
+        GuideOperatePanel.CheckCreateOperate(canvas, SubPageType.EditTeam);
+        EngineLoop.Run();
+        var panel = canvas.GetComponentInChildren<GuideOperatePanel>();
+        Assert.Single(canvas.GetComponentsInChildren<GuideOperatePanel>());
+        Assert.True(Common.Data.PBDatas.UserData.IsInGuideRecord(SubPageType.EditTeam));
+        var steps = panel.OperateContent.transform.GetChild(0);
+        var msg = panel.GetComponentInChildren<GuideMessage>();
+        var next = msg.GetComponent<Button>().onClick;
+        Assert.True(steps.Find("step1").gameObject.activeSelf && !steps.Find("step2").gameObject.activeSelf);
+        Assert.True(panel.BG.activeSelf && !panel.DontTouchMask.activeSelf);
+        Assert.Equal("Tap a hero to pick him.", msg.TxTalk.text);
+        next.Invoke();
+        Assert.Equal("Drag him to a slot.", msg.TxTalk.text);
+        next.Invoke();
+        Assert.True(steps.Find("step2").gameObject.activeSelf && !steps.Find("step1").gameObject.activeSelf);
+        Assert.False(panel.BG.activeSelf);
+        Assert.Equal("", msg.TxTalk.text);
+        next.Invoke();
+        Assert.Equal("Save the team.", msg.TxTalk.text);
+        next.Invoke();
+        Assert.True(panel == null);
+
+        var start = Time.time;
+        CoroutineV2.Single(GuideOperatePanel.CreateLevelUnlock(canvas, 1)).Start();
+        EngineLoop.Frame();
+        EngineLoop.Frame();
+        panel = canvas.GetComponentInChildren<GuideOperatePanel>();
+        msg = panel.GetComponentInChildren<GuideMessage>();
+        Assert.True(panel.DontTouchMask.activeSelf);
+        Assert.Equal("Welcome, commander.", msg.TxTalk.text);
+        EngineLoop.Run();
+        Assert.True(Time.time - start >= 4 && !panel.DontTouchMask.activeSelf);
+        msg.OnClickNext();
+        msg.OnClickNext();
+        Assert.Equal("Win three fights there.", msg.TxTalk.text);
+        msg.OnClickNext();
+        Assert.True(panel == null);
+    }
+}
