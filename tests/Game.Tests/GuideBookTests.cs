@@ -1,5 +1,6 @@
 using Cyrevio.UI;
 using GuideBook;
+using GuideBook.ContextPage;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -114,5 +115,33 @@ public class GuideBookTests
         Assert.Equal("Win three fights there.", msg.TxTalk.text);
         msg.OnClickNext();
         Assert.True(panel == null);
+    }
+
+    [Fact]
+    public void ContextPagesFillTheirTextsForEachPage()
+    {
+        var pages = Object.Instantiate(Resources.Load<GameObject>("GuideBook/Prefab/GBContextPages"));
+        var area = pages.GetComponentInChildren<GBContextPageArea>();
+        area.ChangePage(2);
+        Assert.True(area.ObjArea[1].activeSelf && !area.ObjArea[0].activeSelf);
+        Assert.Equal("Area title 2|Area subtitle 2|Area text 2", area.TxTitle.text + "|" + area.TxSubTitle.text + "|" + area.TxContext.text);
+
+        var jigsaw = pages.GetComponentInChildren<GBContextPageJigsawType>();
+        jigsaw.ChangePage(1);
+        Assert.Equal("Jigsaw|Jigsaw tip 5|Jigsaw tip 6", jigsaw.TxTitle.text + "|" + jigsaw.TxSubTitle[2].text + "|" + jigsaw.TxContext[2].text);
+        jigsaw.ChangePage(2);
+        Assert.Equal("Jigsaw tip 7||", jigsaw.TxSubTitle[0].text + "|" + jigsaw.TxSubTitle[1].text + "|" + jigsaw.TxContext[2].text);
+        jigsaw.ChangePage(3);
+        Assert.Equal("Jigsaw pieces|Jigsaw tip 9|Jigsaw tip 14", jigsaw.TxTitle.text + "|" + jigsaw.TxSubTitle[0].text + "|" + jigsaw.TxContext[2].text);
+        jigsaw.ChangePage(4);
+        Assert.Equal("Jigsaw rewards|Jigsaw tip 18|", jigsaw.TxTitle.text + "|" + jigsaw.TxContext[1].text + "|" + jigsaw.TxSubTitle[2].text);
+        Assert.True(jigsaw.Pages[3].activeSelf && !jigsaw.Pages[2].activeSelf);
+
+        var materials = pages.GetComponentInChildren<GBContextPageEvolution02>().MaterialObjs;
+        Assert.Equal("3/3", materials[0].TxCount.text);
+        Assert.Equal("2/2", materials[1].TxCount.text);
+        Assert.Equal(1, materials[1].IconContainer.transform.childCount);
+        Assert.True(materials[2].Item == null && materials[2].TxCount.text == "");
+        Object.Destroy(pages);
     }
 }

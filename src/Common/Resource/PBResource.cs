@@ -1,3 +1,5 @@
+using Common.Settings;
+
 namespace Common.Resource
 {
     /// <summary>
@@ -14,6 +16,20 @@ namespace Common.Resource
                 default:
                     return new BasicResourceItem(type, value);
             }
+        }
+
+        /// <summary>
+        /// The resources that a consumable gives, from its [type, value, id] entries.
+        /// </summary>
+        public static IResourceItem[] GetResoureItemsFromConsumable(int id)
+        {
+            var items = PBSettingsV3.Consumables[id].Items;
+            var list = new IResourceItem[items.Count];
+            for (int i = 0; i < list.Length; i++)
+            {
+                list[i] = GetResoureItemFromPackage((ResourceItemType)(int)items[i][0], (int)items[i][2], (int)items[i][1]);
+            }
+            return list;
         }
     }
 }

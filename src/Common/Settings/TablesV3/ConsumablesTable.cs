@@ -8,6 +8,12 @@ namespace Common.Settings.TablesV3
         {
             [JsonName(0)]
             public override int Id { get; set; }
+
+            /// <summary>
+            /// What the consumable gives: [type, value, id] entries.
+            /// </summary>
+            [JsonName(1)]
+            public Json Items { get; set; }
         }
     }
 }
