@@ -129,8 +129,7 @@ namespace GuideBook
                 }
             }
 
-            // The awake bits are computed but not passed to PlayerBase.
-            var card = new PlayerBase(CardId, Born, Level, Break);
+            var card = new PlayerBase(CardId, Born, Level, Break, awakeNum);
             if (card == null)
                 return;
             AddObj(card, gameObjectType);

@@ -28,6 +28,12 @@ public class GuideBookTests
         EngineLoop.Run();
     }
 
+    static string Texts(GameObject root, string path, params string[] names)
+    {
+        var obj = root.transform.Find(path);
+        return string.Join("|", System.Array.ConvertAll(names, n => obj.Find(n).GetComponent<Text>().text));
+    }
+
     [Fact]
     public void GuideBookShowsTabsPagesAndHidesTheCanvasUntilClosed()
     {
@@ -142,6 +148,12 @@ public class GuideBookTests
         Assert.Equal("2/2", materials[1].TxCount.text);
         Assert.Equal(1, materials[1].IconContainer.transform.childCount);
         Assert.True(materials[2].Item == null && materials[2].TxCount.text == "");
+
+        Assert.Equal("Power Stone|3", Texts(pages, "CountItem/BigCard(Clone)", "Name", "Count"));
+        Assert.Equal("500", Texts(pages, "GoldItem/Icon(Clone)", "Count"));
+        Assert.Equal("Lv.30", Texts(pages, "PlayerCard/PlayerSmallCardV2(Clone)", "Level"));
+        var edit = pages.GetComponentInChildren<Assets.Edit.Scripts.EditHeroCard>();
+        Assert.True(edit.Player.CardId == 101 && edit.Army.ConfigId == 3 && edit.CardContainer.transform.childCount == 1);
         Object.Destroy(pages);
     }
 }

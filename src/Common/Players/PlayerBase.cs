@@ -1,3 +1,5 @@
+using System;
+using Common.Settings;
 using UnityEngine;
 
 namespace Common.Players
@@ -5,19 +7,58 @@ namespace Common.Players
     /// <summary>
     /// A hero card as the screens show it: card id, born (出生度), level and break count.
     /// </summary>
-    public class PlayerBase
+    public class PlayerBase : IResourceItem
     {
         public int CardId { get; private set; }
         public int Born { get; private set; }
         public int Level { get; private set; }
         public int Break { get; private set; }
+        /// <summary> Awakened stages, one bit each. </summary>
+        public int Awake { get; private set; }
 
-        public PlayerBase(int cardId, int born, int level, int breakCount)
+        public PlayerBase(int cardId, int born, int level, int breakCount, int awake = 0)
         {
             CardId = cardId;
             Born = born;
             Level = level;
             Break = breakCount;
+            Awake = awake;
+        }
+
+        // As a resource item: one card of CARD type, named by the card table.
+        public int Count { get; set; } = 1;
+        public ResourceItemType ResourceType { get { return ResourceItemType.CARD; } }
+        public string ResourceName { get { return PBSettingsV3.Card[CardId] != null ? PBSettingsV3.Card[CardId].Name : null; } }
+        public string UsingTypeName { get { return ResourceName; } }
+        public string UsingTypeMsg { get { return ResourceName + " x" + Count; } }
+        public string UsingDescriptionMsg { get { return null; } }
+
+        public void AddToResource()
+        {
+            // The player's cards are kept by the player data on the server.
+            throw new NotSupportedException("player data");
+        }
+
+        public void ShowTip(GameObject parent)
+        {
+            AddView(parent, "ResourceItem/Tip");
+        }
+
+        public GameObject AddIconObj(GameObject parent, object[] param = null)
+        {
+            return AddView(parent, "ResourceItem/Icon");
+        }
+
+        public GameObject AddBigCardObj(GameObject parent, object[] param = null)
+        {
+            return AddView(parent, "ResourceItem/BigCard");
+        }
+
+        private GameObject AddView(GameObject parent, string path)
+        {
+            GameObject go = parent.ExAddChild(Resources.Load<GameObject>(path));
+            go.GetComponent<Common.Resource.ResourceItemView>().SetItem(this);
+            return go;
         }
 
         /// <summary>
