@@ -51,6 +51,25 @@ static class Program
         Print(slot);
         Console.WriteLine("  attack and defence team icon: " + slot.transform.Find("Team/Both").gameObject.activeSelf);
         Click(slot, "smallCard/" + slot.GetComponentInChildren<Button>().name);
+
+        // J27-J29 guide book over the canvas: turn a page, switch tabs, play the operate guide, close
+        GuideBook.GuideBookController.Show(GuideBook.MainPageType.EDIT_TEAM, GuideBook.SubPageType.None);
+        EngineLoop.Run();
+        var book = MainControl.NowCanvas.transform.Find("GuideBookController").GetComponent<GuideBook.GuideBookController>();
+        Print(book.gameObject);
+        Click(book.gameObject, "PageSelector/NextBtn");
+        Console.WriteLine("  page " + book.PageSelector.PageTxt.text + ": " + book.ImgPage.texture.name + ", roster slot hidden: " + (slot.transform.parent != MainControl.NowCanvas.transform));
+        Tap(book.gameObject, "Tabs/TabBtn4");
+        Print(book.gameObject);
+        Tap(book.gameObject, "Tabs/TabBtn2");
+        Click(book.gameObject, "OperateBtn");
+        for (var msg = MainControl.NowCanvas.GetComponentInChildren<GuideMessage>(); msg; EngineLoop.Run())
+        {
+            Console.WriteLine("  guide: " + msg.TxTalk.text);
+            msg.GetComponent<Button>().onClick.Invoke();
+        }
+        Click(book.gameObject, "CloseBtn");
+        Console.WriteLine("guide book closed: " + (book == null) + ", roster slot back: " + (slot.transform.parent == MainControl.NowCanvas.transform));
     }
 
     static void Click(GameObject screen, string path)
