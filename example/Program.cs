@@ -51,6 +51,16 @@ static class Program
         Print(slot);
         Console.WriteLine("  attack and defence team icon: " + slot.transform.Find("Team/Both").gameObject.activeSelf);
         Click(slot, "smallCard/" + slot.GetComponentInChildren<Button>().name);
+
+        // J32 limited activity panel: an area with two activities, then one with none
+        LimitedActivityData.SetData(Engine.Json.Parse("[{Setting:{Area:1,Name:'Spring Festival'},SortScore:2},"
+            + "{Setting:{Area:1,Name:'Dragon Hunt'},SortScore:8},{Setting:{Area:2,Name:'Sea Raid'},SortScore:5}]"));
+        foreach (int area in new[] { 1, 3 })
+        {
+            LimitedActivityPanel.addObject(area);
+            EngineLoop.Run();
+            Print(MainControl.NowCanvas.transform.GetChild(MainControl.NowCanvas.transform.childCount - 1).gameObject);
+        }
     }
 
     static void Click(GameObject screen, string path)

@@ -1,3 +1,4 @@
+using Cyrevio.UI;
 using HeavyDutyInspector;
 using PBMsg;
 using System.Collections.Generic;
