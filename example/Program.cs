@@ -89,6 +89,16 @@ static class Program
         }
         Click(book.gameObject, "CloseBtn");
         Console.WriteLine("guide book closed: " + (book == null) + ", roster slot back: " + (slot.transform.parent == MainControl.NowCanvas.transform));
+
+        // J32 limited activity panel: an area with two activities, then one with none
+        LimitedActivityData.SetData(Engine.Json.Parse("[{Setting:{Area:1,Name:'Spring Festival'},SortScore:2},"
+            + "{Setting:{Area:1,Name:'Dragon Hunt'},SortScore:8},{Setting:{Area:2,Name:'Sea Raid'},SortScore:5}]"));
+        foreach (int area in new[] { 1, 3 })
+        {
+            LimitedActivityPanel.addObject(area);
+            EngineLoop.Run();
+            Print(MainControl.NowCanvas.transform.GetChild(MainControl.NowCanvas.transform.childCount - 1).gameObject);
+        }
         server.Dispose();
     }
 
