@@ -6,7 +6,7 @@
 //   { "name": "Panel", "active": true,
 //     "components": [ { "type": "LoginClausePanel", "enabled": true, "fields": { ... } } ],
 //     "children": [ { "name": "Title", "components": [ { "type": "Text", "fields": { "text": "" } } ] } ] }
-// Every object has a RectTransform. "type" is a class name (simple or full) from any loaded assembly.
+// Every object has a RectTransform. "type" is a component or asset class, by simple or full name.
 // "fields" set fields or properties by name; a value is
 //   - a JSON number, string or bool: converted to the member's type (an enum by name or number);
 //   - { "ref": "a/b" }: the object at that path below the view's root ("" is the root itself); for a
@@ -104,7 +104,7 @@ namespace UnityEngine
             }
             return AppDomain.CurrentDomain.GetAssemblies()
                 .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
-                .Where(t => t.FullName == name || t.Name == name)
+                .Where(t => (t.FullName == name || t.Name == name) && typeof(Object).IsAssignableFrom(t))
                 .OrderBy(t => t.FullName == name ? 0 : 1)
                 .FirstOrDefault();
         }
