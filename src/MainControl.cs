@@ -11,6 +11,7 @@ public class MainControl : MonoBehaviour
     public static GameObject NowCanvas { get; set; }
 
     public GameObject LoadingResMask;
+    public SourceManager SourceManager;
 
     void Awake()
     {

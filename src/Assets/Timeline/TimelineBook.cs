@@ -1,15 +1,8 @@
 using Common.Audio;
 using Common.Data.PBDatas;
-using Common.Effect;
-using Common.Graphic;
-using Common.Multimedia;
 using Common.Players;
-using Common.SerializableClass.Effect;
 using Common.Settings;
-using Common.Settings.PBSettings;
-using Common.SmallCardObject;
 using HeavyDutyInspector;
-using Map;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
@@ -193,7 +186,7 @@ namespace Assets.Timeline
 
                         // An existing card is reset in place rather than adding another card on
                         // every page turn.
-                        var card = ObjSmallCard.GetComponentInChildren<PlayerSmallCardV2>();
+                        var card = ObjSmallCard.GetComponentInChildren<PlayerSmallCardV2>(true);
 
                         if (card == null)
                         {
@@ -220,6 +213,9 @@ namespace Assets.Timeline
                     break;
                 case TimelineEventType.CROSS:
                     _rightPage = TimelineBookRightPage.CROSS;
+                    break;
+                case TimelineEventType.AWAKE:
+                    _rightPage = TimelineBookRightPage.AWAKE;
                     break;
                 case TimelineEventType.CENTURY:
                     _rightPage = TimelineBookRightPage.AD;
@@ -331,7 +327,7 @@ namespace Assets.Timeline
                         startStoryId = storyDataHero.StartStoryId;
                         // Only stories already recorded as seen are replayed. An id of 0 means
                         // that battle has no story.
-                        if (startStoryId != 0 && UserData.IsInRecord(Common.Data.UserData.RecordType.STORY, startStoryId))
+                        if (startStoryId != 0 && UserData.IsInRecord(global::Common.Data.UserData.RecordType.STORY, startStoryId))
                         {
                             heroStory.Add(StoryManager.AddBattleIDStoryAndShow(StoryProgressType.START, storyDataHero, true));
                         }
@@ -339,7 +335,7 @@ namespace Assets.Timeline
                         startStoryId = storyDataHero.EndStoryId;
                         // The battle dialogue and the end story are queued only once the end story
                         // has been seen. Each queued end story carries FinishStory.
-                        if (startStoryId != 0 && UserData.IsInRecord(Common.Data.UserData.RecordType.STORY, startStoryId))
+                        if (startStoryId != 0 && UserData.IsInRecord(global::Common.Data.UserData.RecordType.STORY, startStoryId))
                         {
                             heroStory.Add(StoryManager.AddJigsawBattleStoryAndShow(storyDataHero));
                             heroStory.Add(StoryManager.AddBattleIDStoryAndShow(StoryProgressType.END, storyDataHero, true, FinishStory));

@@ -1,22 +1,10 @@
 using System.Collections.Generic;
 using Common;
-using Common.Battles;
-using Common.Builders;
 using Common.Data.PBDatas;
-using Common.Data.PBDatas.UsableCharm;
-using Common.Data.UserDataExchangeTool;
-using Common.Missions;
-using Common.Missions.MainQuests;
 using Common.Players;
 using Common.Settings;
-using Common.SubMaps;
-using Common.SubMaps.SubFootholds;
-using Common.SubMaps.SubFootholds.SubFootholdEvents;
-using Common.UserRunTimeData;
+using Cyrevio.UI;
 using Engine.Datas;
-using Engine.Settings;
-using Engine.Utility;
-using P31RestKit;
 using UnityEngine;
 using UnityEngine.UI;
 

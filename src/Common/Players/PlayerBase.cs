@@ -1,4 +1,6 @@
+using Common.Settings;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace Common.Players
 {
@@ -18,6 +20,29 @@ namespace Common.Players
             Born = born;
             Level = level;
             Break = breakCount;
+        }
+
+        /// <summary>
+        /// The card as the tables give it: born 1, level 1, no break.
+        /// </summary>
+        public PlayerBase(int cardId)
+            : this(cardId, 1, 1, 0)
+        {
+        }
+
+        public int Star { get { return PBSettingsV3.Card[CardId].Star; } }
+
+        /// <summary>
+        /// The hero's own jigsaw (stage) id.
+        /// </summary>
+        public int PlayerJigsaw { get { return PBSettingsV3.Card[CardId].Jigsaw; } }
+
+        /// <summary>
+        /// Shows the card art of the size on image.
+        /// </summary>
+        public void AddCardImage(PlayerImageSize size, RawImage image)
+        {
+            image.texture = Resources.Load<Texture>("Textures/Card/" + size + "/" + CardId);
         }
 
         /// <summary>

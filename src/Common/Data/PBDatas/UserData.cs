@@ -1,26 +1,30 @@
+using System;
 using System.Collections.Generic;
 using Common.Data.UserData;
 
 namespace Common.Data.PBDatas
 {
     /// <summary>
-    /// 玩家資料：各種紀錄
+    /// The user's records from the server: { "STORY": [story id...] }, one id list per RecordType.
     /// </summary>
     public static class UserData
     {
         static readonly Dictionary<RecordType, HashSet<int>> _records = new Dictionary<RecordType, HashSet<int>>();
 
-        /// <summary>
-        /// 設定某種紀錄的全部id (由伺服器資料帶入)
-        /// </summary>
-        public static void SetRecords(RecordType type, IEnumerable<int> ids)
+        public static void SetData(Json data)
         {
-            _records[type] = new HashSet<int>(ids);
+            _records.Clear();
+            foreach (var pair in data)
+            {
+                var ids = new HashSet<int>();
+                foreach (var id in pair.Value)
+                {
+                    ids.Add((int)id.Value);
+                }
+                _records[(RecordType)Enum.Parse(typeof(RecordType), pair.Key)] = ids;
+            }
         }
 
-        /// <summary>
-        /// 是否已在紀錄中
-        /// </summary>
         public static bool IsInRecord(RecordType type, int id)
         {
             HashSet<int> ids;

@@ -34,6 +34,12 @@ namespace Common.Settings.TablesV3
             /// </summary>
             [JsonName(2)]
             public Json StoryBattles { get; set; }
+
+            [JsonName(3)]
+            public int Star { get; set; }
+
+            [JsonName(4)]
+            public int Jigsaw { get; set; }
         }
 
         public class StringTable : TableBase<CardTable.StringTable.Row>
