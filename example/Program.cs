@@ -2,6 +2,7 @@
 // opens each screen through its own opener, taps like a user and prints what the screen shows.
 using System;
 using System.Collections.Generic;
+using Assets.Timeline;
 using Common.Data.PBDatas;
 using Cyrevio.UI;
 using UnityEngine;
@@ -51,6 +52,37 @@ static class Program
         Print(slot);
         Console.WriteLine("  attack and defence team icon: " + slot.transform.Find("Team/Both").gameObject.activeSelf);
         Click(slot, "smallCard/" + slot.GetComponentInChildren<Button>().name);
+        // J30-J31 timeline book: entries of several types, turned page by page, then one story played to its end
+        var book = MainControl.NowCanvas.ExAddChild(Resources.Load<GameObject>("Timeline/TimelineBook")).GetComponent<TimelineBook>();
+        var events = new List<TimelineEventItemInfo>
+        {
+            TimelineEvent(TimelineEventType.DISCOVER, "[2]", ActivityCalendarV2.Season.EDEN), TimelineEvent(TimelineEventType.MEET, "[101, 1]"),
+            TimelineEvent(TimelineEventType.CROSS, "[0, 1, 3]"), TimelineEvent(TimelineEventType.AWAKE, "[101, 3]"),
+            TimelineEvent(TimelineEventType.FINISH, "[1]"),
+        };
+        for (int i = 0; i < events.Count; i++)
+        {
+            Console.WriteLine("> page " + (i + 1) + " of " + events.Count);
+            book.SetData(i, events);
+            Print(book.gameObject);
+            Console.WriteLine("  prev: " + book.ObjPrev.activeSelf + ", next: " + book.ObjNext.activeSelf);
+        }
+        book.SetData(0, events);
+        Console.WriteLine("> click Right/Story/BtnStory");
+        book.transform.Find("Right/Story/BtnStory").GetComponent<Button>().onClick.Invoke();
+        while (!EngineLoop.Run(30))
+        {
+            var dialogue = MainControl.NowCanvas.GetComponentInChildren<StoryDialogue>();
+            Print(dialogue.gameObject);
+            Console.WriteLine("> click dialogue");
+            dialogue.GetComponent<Button>().onClick.Invoke();
+        }
+        Console.WriteLine("story over, dialogue open: " + (MainControl.NowCanvas.GetComponentInChildren<StoryDialogue>() != null));
+    }
+
+    static TimelineEventItemInfo TimelineEvent(TimelineEventType type, string data, ActivityCalendarV2.Season season = ActivityCalendarV2.Season.PASSED)
+    {
+        return new TimelineEventItemInfo { Name = "Event " + type, Type = type, Data = Engine.Json.Parse(data), Season = season };
     }
 
     static void Click(GameObject screen, string path)
