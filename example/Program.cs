@@ -2,6 +2,7 @@
 // opens each screen through its own opener, taps like a user and prints what the screen shows.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Assets.Timeline;
 using Common.Data.PBDatas;
 using Cyrevio.UI;
@@ -52,8 +53,47 @@ static class Program
         Print(slot);
         Console.WriteLine("  attack and defence team icon: " + slot.transform.Find("Team/Both").gameObject.activeSelf);
         Click(slot, "smallCard/" + slot.GetComponentInChildren<Button>().name);
+
+        // J21-J24 alliance screens, against the game-server stand-in on a free port of 127.0.0.1
+        var server = new GameServer.Server(GameServer.Server.FreePort(), Assets.Alliance.Scripts.AllianceConfig.SINGLE_LIST_NUMS).Start();
+        MainControl.Instance.ServerPath = server.Url;
+        Engine.Net.NetManager.Control.LoginSuccess("p1", "session");
+        var rank = AllianceRankUI.addObject(MainControl.NowCanvas);
+        PrintRows(rank);
+        rank.GetComponentInChildren<AllianceRankInUI>().TabButtons[1].OnPointerClick(null);
+        PrintRows(rank);
+        Click(rank, "SearchBtn");
+        var search = rank.GetComponentInChildren<AllianceSearchListUI>();
+        search.InputObj.AllianceInpute.text = "iron";
+        Click(search.gameObject, "SearchBtn");
+        PrintRows(rank);
+        var recommend = AllianceRecommandUI.addObject(MainControl.NowCanvas);
+        PrintRows(recommend);
+        Click(recommend, "CreateBtn");
+        Print(MainControl.NowCanvas.GetComponentInChildren<AllianceCreateUI>().gameObject);
+
+        // J27-J29 guide book over the canvas: turn a page, switch tabs, play the operate guide, close
+        GuideBook.GuideBookController.Show(GuideBook.MainPageType.EDIT_TEAM, GuideBook.SubPageType.None);
+        EngineLoop.Run();
+        var book = MainControl.NowCanvas.transform.Find("GuideBookController").GetComponent<GuideBook.GuideBookController>();
+        Print(book.gameObject);
+        Click(book.gameObject, "PageSelector/NextBtn");
+        Console.WriteLine("  page " + book.PageSelector.PageTxt.text + ": " + book.ImgPage.texture.name + ", roster slot hidden: " + (slot.transform.parent != MainControl.NowCanvas.transform));
+        Tap(book.gameObject, "Tabs/TabBtn4");
+        Print(book.gameObject);
+        Tap(book.gameObject, "Tabs/TabBtn2");
+        Click(book.gameObject, "OperateBtn");
+        for (var msg = MainControl.NowCanvas.GetComponentInChildren<GuideMessage>(); msg; EngineLoop.Run())
+        {
+            Console.WriteLine("  guide: " + msg.TxTalk.text);
+            msg.GetComponent<Button>().onClick.Invoke();
+        }
+        Click(book.gameObject, "CloseBtn");
+        Console.WriteLine("guide book closed: " + (book == null) + ", roster slot back: " + (slot.transform.parent == MainControl.NowCanvas.transform));
+        server.Dispose();
+
         // J30-J31 timeline book: entries of several types, turned page by page, then one story played to its end
-        var book = MainControl.NowCanvas.ExAddChild(Resources.Load<GameObject>("Timeline/TimelineBook")).GetComponent<TimelineBook>();
+        var timeline = MainControl.NowCanvas.ExAddChild(Resources.Load<GameObject>("Timeline/TimelineBook")).GetComponent<TimelineBook>();
         var events = new List<TimelineEventItemInfo>
         {
             TimelineEvent(TimelineEventType.DISCOVER, "[2]", ActivityCalendarV2.Season.EDEN), TimelineEvent(TimelineEventType.MEET, "[101, 1]"),
@@ -63,13 +103,13 @@ static class Program
         for (int i = 0; i < events.Count; i++)
         {
             Console.WriteLine("> page " + (i + 1) + " of " + events.Count);
-            book.SetData(i, events);
-            Print(book.gameObject);
-            Console.WriteLine("  prev: " + book.ObjPrev.activeSelf + ", next: " + book.ObjNext.activeSelf);
+            timeline.SetData(i, events);
+            Print(timeline.gameObject);
+            Console.WriteLine("  prev: " + timeline.ObjPrev.activeSelf + ", next: " + timeline.ObjNext.activeSelf);
         }
-        book.SetData(0, events);
+        timeline.SetData(0, events);
         Console.WriteLine("> click Right/Story/BtnStory");
-        book.transform.Find("Right/Story/BtnStory").GetComponent<Button>().onClick.Invoke();
+        timeline.transform.Find("Right/Story/BtnStory").GetComponent<Button>().onClick.Invoke();
         while (!EngineLoop.Run(30))
         {
             var dialogue = MainControl.NowCanvas.GetComponentInChildren<StoryDialogue>();
@@ -83,6 +123,20 @@ static class Program
     static TimelineEventItemInfo TimelineEvent(TimelineEventType type, string data, ActivityCalendarV2.Season season = ActivityCalendarV2.Season.PASSED)
     {
         return new TimelineEventItemInfo { Name = "Event " + type, Type = type, Data = Engine.Json.Parse(data), Season = season };
+    }
+
+    /// <summary>Prints the first alliance rows of a screen (rank, name, members, ability or point) and its own row.</summary>
+    static void PrintRows(GameObject screen)
+    {
+        EngineLoop.Run();
+        var rows = screen.GetComponentInChildren<ScrollRectV2_Resource>().content.GetComponentsInChildren<AllianceListRow>();
+        Console.WriteLine("[" + screen.name + "] " + rows.Length + " rows");
+        var self = screen.GetComponentInChildren<AllianceRankInUI>();
+        foreach (var row in rows.Take(5).Concat(self == null ? new AllianceListRow[0] : new[] { self.SelfInfo }))
+        {
+            Console.WriteLine("  " + (row.RankTxt.gameObject.activeSelf ? row.RankTxt.text + ". " : "")
+                + row.NameTxt.text + " " + row.MemberTxt.text + " " + row.ValueTxt.text + (self != null && row == self.SelfInfo ? " (own)" : ""));
+        }
     }
 
     static void Click(GameObject screen, string path)

@@ -1,5 +1,6 @@
 using Common.Settings;
 using UnityEngine;
+using Engine.Net;
 
 /// <summary>
 /// The start: sits on the root canvas object; Awake makes it the instance and that canvas the
@@ -13,12 +14,15 @@ public class MainControl : MonoBehaviour
 
     public GameObject LoadingResMask;
     public SourceManager SourceManager;
+    /// <summary> The game server's address (a setting of the start object; the host may change it). </summary>
+    public string ServerPath;
 
     void Awake()
     {
         Instance = this;
         NowCanvas = gameObject;
         PBSettingsV3.Reset();
+        NetManager.Init(NetMode.Version1, () => ServerPath);
     }
 
     public void ShowLoadingResMask()

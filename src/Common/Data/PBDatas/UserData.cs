@@ -1,15 +1,18 @@
 using System;
 using System.Collections.Generic;
 using Common.Data.UserData;
+using GuideBook;
 
 namespace Common.Data.PBDatas
 {
     /// <summary>
-    /// The user's records from the server: { "STORY": [story id...] }, one id list per RecordType.
+    /// The player's own records: the ones from the server ({ "STORY": [story id...] }, one id list
+    /// per RecordType) and the guides shown.
     /// </summary>
     public static class UserData
     {
         static readonly Dictionary<RecordType, HashSet<int>> _records = new Dictionary<RecordType, HashSet<int>>();
+        private static readonly HashSet<SubPageType> _guideRecord = new HashSet<SubPageType>();
 
         public static void SetData(Json data)
         {
@@ -29,6 +32,19 @@ namespace Common.Data.PBDatas
         {
             HashSet<int> ids;
             return _records.TryGetValue(type, out ids) && ids.Contains(id);
+        }
+
+        /// <summary>
+        /// True once the operating guide of the sub page has been shown.
+        /// </summary>
+        public static bool IsInGuideRecord(SubPageType type)
+        {
+            return _guideRecord.Contains(type);
+        }
+
+        public static void SetGuideRecord(SubPageType type)
+        {
+            _guideRecord.Add(type);
         }
     }
 }
