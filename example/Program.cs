@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Assets.Timeline;
 using Common.Data.PBDatas;
 using Cyrevio.UI;
 using UnityEngine;
@@ -100,6 +101,38 @@ static class Program
             Print(MainControl.NowCanvas.transform.GetChild(MainControl.NowCanvas.transform.childCount - 1).gameObject);
         }
         server.Dispose();
+
+        // J30-J31 timeline book: entries of several types, turned page by page, then one story played to its end
+        var timeline = MainControl.NowCanvas.ExAddChild(Resources.Load<GameObject>("Timeline/TimelineBook")).GetComponent<TimelineBook>();
+        var events = new List<TimelineEventItemInfo>
+        {
+            TimelineEvent(TimelineEventType.DISCOVER, "[2]", ActivityCalendarV2.Season.EDEN), TimelineEvent(TimelineEventType.MEET, "[101, 1]"),
+            TimelineEvent(TimelineEventType.CROSS, "[0, 1, 3]"), TimelineEvent(TimelineEventType.AWAKE, "[101, 3]"),
+            TimelineEvent(TimelineEventType.FINISH, "[1]"),
+        };
+        for (int i = 0; i < events.Count; i++)
+        {
+            Console.WriteLine("> page " + (i + 1) + " of " + events.Count);
+            timeline.SetData(i, events);
+            Print(timeline.gameObject);
+            Console.WriteLine("  prev: " + timeline.ObjPrev.activeSelf + ", next: " + timeline.ObjNext.activeSelf);
+        }
+        timeline.SetData(0, events);
+        Console.WriteLine("> click Right/Story/BtnStory");
+        timeline.transform.Find("Right/Story/BtnStory").GetComponent<Button>().onClick.Invoke();
+        while (!EngineLoop.Run(30))
+        {
+            var dialogue = MainControl.NowCanvas.GetComponentInChildren<StoryDialogue>();
+            Print(dialogue.gameObject);
+            Console.WriteLine("> click dialogue");
+            dialogue.GetComponent<Button>().onClick.Invoke();
+        }
+        Console.WriteLine("story over, dialogue open: " + (MainControl.NowCanvas.GetComponentInChildren<StoryDialogue>() != null));
+    }
+
+    static TimelineEventItemInfo TimelineEvent(TimelineEventType type, string data, ActivityCalendarV2.Season season = ActivityCalendarV2.Season.PASSED)
+    {
+        return new TimelineEventItemInfo { Name = "Event " + type, Type = type, Data = Engine.Json.Parse(data), Season = season };
     }
 
     /// <summary>Prints the first alliance rows of a screen (rank, name, members, ability or point) and its own row.</summary>

@@ -13,6 +13,7 @@ public class MainControl : MonoBehaviour
     public static GameObject NowCanvas { get; set; }
 
     public GameObject LoadingResMask;
+    public SourceManager SourceManager;
     /// <summary> The game server's address (a setting of the start object; the host may change it). </summary>
     public string ServerPath;
 

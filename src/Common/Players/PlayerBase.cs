@@ -1,6 +1,7 @@
 using System;
 using Common.Settings;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace Common.Players
 {
@@ -23,6 +24,29 @@ namespace Common.Players
             Level = level;
             Break = breakCount;
             Awake = awake;
+        }
+
+        /// <summary>
+        /// The card as the tables give it: born 1, level 1, no break.
+        /// </summary>
+        public PlayerBase(int cardId)
+            : this(cardId, 1, 1, 0)
+        {
+        }
+
+        public int Star { get { return PBSettingsV3.Card[CardId].Star; } }
+
+        /// <summary>
+        /// The hero's own jigsaw (stage) id.
+        /// </summary>
+        public int PlayerJigsaw { get { return PBSettingsV3.Card[CardId].Jigsaw; } }
+
+        /// <summary>
+        /// Shows the card art of the size on image.
+        /// </summary>
+        public void AddCardImage(PlayerImageSize size, RawImage image)
+        {
+            image.texture = Resources.Load<Texture>("Textures/Card/" + size + "/" + CardId);
         }
 
         // As a resource item: one card of CARD type, named by the card table.
