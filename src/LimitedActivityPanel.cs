@@ -1,4 +1,3 @@
-using Cyrevio.UI;
 using HeavyDutyInspector;
 using PBMsg;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using Common;
 using Common.Data.PBDatas;
 using Common.Players;
 using Common.Settings;
-using Cyrevio.UI;
 using Engine.Datas;
 using UnityEngine;
 using UnityEngine.UI;

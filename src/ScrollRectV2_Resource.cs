@@ -1,5 +1,4 @@
 using UnityEngine;
-using Cyrevio.UI;
 
 /// <summary>
 /// A ScrollRectV2 whose cell prefab is loaded from Resources at prefabPath.

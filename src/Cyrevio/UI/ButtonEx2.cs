@@ -1,8 +1,0 @@
-using UnityEngine.UI;
-
-namespace Cyrevio.UI
-{
-    public class ButtonEx2 : Button
-    {
-    }
-}
