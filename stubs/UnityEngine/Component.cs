@@ -43,7 +43,6 @@ namespace UnityEngine
         public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
         public T GetComponentInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentInChildren<T>(includeInactive); }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
-        public T GetComponentInParent<T>() { return gameObject.GetComponentInParent<T>(); }
     }
 
     public partial class Transform : Component, IEnumerable
@@ -52,8 +51,6 @@ namespace UnityEngine
         Transform _parent;
 
         public Vector3 localPosition { get; set; }
-        public Vector3 position { get; set; }
-        public Vector3 localScale { get; set; } = Vector3.one;
 
         public Transform parent
         {
@@ -118,28 +115,13 @@ namespace UnityEngine
             return current;
         }
 
-        public int GetSiblingIndex()
-        {
-            return _parent == null ? 0 : _parent.children.IndexOf(this);
-        }
-
-        public void SetSiblingIndex(int index)
+        public void SetAsLastSibling()
         {
             if (_parent != null)
             {
                 _parent.children.Remove(this);
-                _parent.children.Insert(Math.Max(0, Math.Min(index, _parent.children.Count)), this);
+                _parent.children.Add(this);
             }
-        }
-
-        public void SetAsFirstSibling()
-        {
-            SetSiblingIndex(0);
-        }
-
-        public void SetAsLastSibling()
-        {
-            SetSiblingIndex(int.MaxValue);
         }
 
         public IEnumerator GetEnumerator()
@@ -162,8 +144,6 @@ namespace UnityEngine
         internal virtual void CopyFrom(Transform source)
         {
             localPosition = source.localPosition;
-            position = source.position;
-            localScale = source.localScale;
         }
     }
 
@@ -209,11 +189,6 @@ namespace UnityEngine
                 }
             }
         }
-
-        public bool isActiveAndEnabled
-        {
-            get { return enabledValue && gameObject != null && gameObject.activeInHierarchy; }
-        }
     }
 
     public partial class MonoBehaviour : Behaviour
@@ -234,16 +209,6 @@ namespace UnityEngine
             {
                 routine.Stop();
             }
-        }
-
-        public void StopCoroutine(IEnumerator routine)
-        {
-            EngineLoop.Stop(r => r.Body == routine);
-        }
-
-        public void StopAllCoroutines()
-        {
-            EngineLoop.Stop(r => r.Owner == this);
         }
     }
 

@@ -137,7 +137,6 @@ namespace UnityEngine
     {
         public static float time { get; internal set; }
         public static float deltaTime { get { return 1f / 30f; } }
-        public static int frameCount { get; internal set; }
     }
 
     public static class EngineLoop
@@ -145,7 +144,6 @@ namespace UnityEngine
         internal class Routine
         {
             internal readonly Stack<IEnumerator> Stack = new Stack<IEnumerator>();
-            internal IEnumerator Body;
             internal MonoBehaviour Owner;
             internal float WakeAt;
             internal Coroutine WaitFor;
@@ -166,7 +164,7 @@ namespace UnityEngine
 
         internal static Coroutine Start(IEnumerator body, MonoBehaviour owner)
         {
-            var routine = new Routine { Body = body, Owner = owner };
+            var routine = new Routine { Owner = owner };
             routine.Stack.Push(body);
             Routines.Add(routine);
             var coroutine = new Coroutine(routine);
@@ -193,7 +191,6 @@ namespace UnityEngine
         public static void Frame()
         {
             Time.time += Time.deltaTime;
-            Time.frameCount++;
             foreach (var behaviour in PendingStarts.ToList())
             {
                 PendingStarts.Remove(behaviour);

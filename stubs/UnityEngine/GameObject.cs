@@ -165,19 +165,6 @@ namespace UnityEngine
             return ComponentsInChildren(typeof(T), includeInactive).Cast<T>().ToArray();
         }
 
-        public T GetComponentInParent<T>()
-        {
-            for (var t = transform; t != null; t = t.parent)
-            {
-                var found = t.gameObject.GetComponent(typeof(T));
-                if (found != null)
-                {
-                    return (T)(object)found;
-                }
-            }
-            return default(T);
-        }
-
         IEnumerable<Component> ComponentsInChildren(Type type, bool includeInactive)
         {
             return transform.Walk()
@@ -196,11 +183,6 @@ namespace UnityEngine
                     method.Invoke(component, new[] { value });
                 }
             }
-        }
-
-        public static GameObject Find(string name)
-        {
-            return Roots.SelectMany(r => r.transform.Walk()).FirstOrDefault(go => go.activeInHierarchy && go.name == name);
         }
     }
 }

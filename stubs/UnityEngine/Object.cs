@@ -57,11 +57,6 @@ namespace UnityEngine
             DestroyImmediate(obj);
         }
 
-        public static void Destroy(Object obj, float delay)
-        {
-            DestroyImmediate(obj);
-        }
-
         public static void DestroyImmediate(Object obj)
         {
             if (!obj)
@@ -127,18 +122,6 @@ namespace UnityEngine
         {
         }
 
-        public static T FindObjectOfType<T>() where T : Object
-        {
-            foreach (var root in GameObject.Roots.ToArray())
-            {
-                var found = root.GetComponentInChildren(typeof(T), false);
-                if (found != null)
-                {
-                    return found as T;
-                }
-            }
-            return null;
-        }
     }
 
     /// <summary>

@@ -37,26 +37,6 @@ namespace UnityEngine
         }
 
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
-        public static Vector3 one { get { return new Vector3(1, 1, 1); } }
-    }
-
-    public struct Color
-    {
-        public float r;
-        public float g;
-        public float b;
-        public float a;
-
-        public Color(float r, float g, float b, float a = 1)
-        {
-            this.r = r;
-            this.g = g;
-            this.b = b;
-            this.a = a;
-        }
-
-        public static Color white { get { return new Color(1, 1, 1); } }
-        public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
     }
 
     public static class Mathf
@@ -65,19 +45,11 @@ namespace UnityEngine
         public static int Abs(int i) { return Math.Abs(i); }
         public static int Min(int a, int b) { return Math.Min(a, b); }
         public static int Max(int a, int b) { return Math.Max(a, b); }
-        public static float Clamp01(float f) { return Math.Max(0, Math.Min(1, f)); }
-        public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
-        public static int FloorToInt(float f) { return (int)Math.Floor(f); }
     }
 
     public static class Random
     {
-        static System.Random _random = new System.Random();
-
-        public static void InitState(int seed)
-        {
-            _random = new System.Random(seed);
-        }
+        static readonly System.Random _random = new System.Random();
 
         /// <summary>An int from min to max - 1.</summary>
         public static int Range(int min, int max)

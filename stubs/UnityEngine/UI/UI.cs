@@ -7,8 +7,6 @@ namespace UnityEngine.UI
     public class Graphic : Behaviour
     {
         public Material material { get; set; }
-        public Color color { get; set; } = Color.white;
-        public bool raycastTarget { get; set; } = true;
     }
 
     public class MaskableGraphic : Graphic
@@ -107,6 +105,5 @@ namespace UnityEngine.UI
 
     public class Shadow : Behaviour
     {
-        public Color effectColor { get; set; }
     }
 }
