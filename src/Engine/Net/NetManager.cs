@@ -9,7 +9,6 @@ namespace Engine.Net
     /// </summary>
     public static class NetManager
     {
-        public static NetMode Mode { get; private set; }
         public static INetControl Control { get; private set; }
 
         public static void Init(NetMode mode, NetPathDelegate path)
@@ -18,7 +17,6 @@ namespace Engine.Net
             {
                 Control.Close();
             }
-            Mode = mode;
             switch (mode)
             {
                 case NetMode.Version2:
@@ -31,10 +29,6 @@ namespace Engine.Net
 
         public static IEnumerator Send(params INetRequest[] requests)
         {
-            if (Control == null)
-            {
-                throw new InvalidOperationException("NetManager.Init was not called");
-            }
             var buffer = new RequestBuf();
             foreach (var request in requests)
             {
