@@ -11,7 +11,6 @@ public static class StringExtension
     /// </summary>
     public static bool ExIncludeSpecialSymbol(this string str)
     {
-        if (str == null) return false;
         foreach (var c in str)
         {
             if (!char.IsLetterOrDigit(c)) return true;

@@ -81,7 +81,6 @@ namespace Engine
         public static explicit operator int(Json json) { return (int)json._token; }
         public static explicit operator long(Json json) { return (long)json._token; }
         public static explicit operator float(Json json) { return (float)json._token; }
-        public static explicit operator double(Json json) { return (double)json._token; }
         public static explicit operator bool(Json json) { return (bool)json._token; }
         public static explicit operator string(Json json) { return json == null ? null : (string)json._token; }
 
