@@ -129,7 +129,8 @@ namespace GuideBook
                 }
             }
 
-            var card = new PlayerBase(CardId, Born, Level, Break, awakeNum);
+            // The awake bits are computed but not passed to PlayerBase.
+            var card = new PlayerBase(CardId, Born, Level, Break);
             if (card == null)
                 return;
             AddObj(card, gameObjectType);

@@ -14,16 +14,13 @@ namespace Common.Players
         public int Born { get; private set; }
         public int Level { get; private set; }
         public int Break { get; private set; }
-        /// <summary> Awakened stages, one bit each. </summary>
-        public int Awake { get; private set; }
 
-        public PlayerBase(int cardId, int born, int level, int breakCount, int awake = 0)
+        public PlayerBase(int cardId, int born, int level, int breakCount)
         {
             CardId = cardId;
             Born = born;
             Level = level;
             Break = breakCount;
-            Awake = awake;
         }
 
         /// <summary>
