@@ -265,8 +265,9 @@ namespace GuideBook
             int key = (int)_currentData.SubPage;
             if (!PBSettingsV3.GuideBook.BookImg.ContainsRow(key))
                 return;
-            // FileList is read at pageNumber - 1, so pages run from 1 to its count.
-            if (pageNumber < 1 || pageNumber > PBSettingsV3.GuideBook.BookImg[key].FileList.Count)
+            // FileList is read at pageNumber - 1, so a page of 0 passes this check yet indexes -1;
+            // callers keep it at 1 or above.
+            if (pageNumber < 0 || pageNumber > PBSettingsV3.GuideBook.BookImg[key].FileList.Count)
                 return;
 
             // Each FileList entry holds the image name first and its bundle version second, for

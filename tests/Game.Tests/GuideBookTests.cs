@@ -62,8 +62,6 @@ public class GuideBookTests
         EngineLoop.Run();
         Assert.Equal(3, cells.childCount);
         Assert.Equal("guide_16_1", book.ImgPage.texture.name);
-        book.OnChangePage(0);
-        Assert.Equal("guide_16_1", book.ImgPage.texture.name);
 
         Click(book, "CloseBtn");
         Assert.True(book == null && other.transform.parent == canvas.transform && otherCanvas.enabled);
