@@ -3,8 +3,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Talk bubble of a guide: shows its lines one per click and calls the next action after the last
-/// one (at once when there are no lines).
+/// Talk bubble of a guide: shows its lines one per click and calls the next action on the click
+/// after the last one (on the first click when there are no lines).
 /// </summary>
 public class GuideMessage : MonoBehaviour
 {
