@@ -13,7 +13,7 @@ namespace Battle
 	/// </summary>
 	public class BattleDataV2
 	{
-		public BattleDataV2(int seed, int userHp, int battleId = 0)
+		public BattleDataV2(int seed, int userHp, int battleId)
 		{
 			this.Steps = new BDStepData(battleId);
 			Instance = this;
@@ -152,7 +152,7 @@ namespace Battle
 					monster.Actives.AddRange(BDActive.GetOpenSkills(monster, PBSettingsV3.Skill.DefS[(int)row["open_skill_" + j]].GetStructs(), true));
 				}
 				_monsters.Add(monster);
-				views.Add(new { Index = monster.ObjIndex, Id = row.Id, OId = row.KindRefId, row.IsBoss, monster.Attribute, monster.LocationRange, monster.Hp, monster.CD });
+				views.Add(new { Index = monster.ObjIndex, Id = row.Id, row.IsBoss, monster.Hp });
 			}
 			return Json.Parse(views);
 		}
@@ -163,11 +163,6 @@ namespace Battle
 		public bool IsHaveOpenActionMonster()
 		{
 			return _monsters.Exists(x => x.Actives.Exists(a => a.IsOpenAction));
-		}
-
-		public void AddMonster(BDMonsterObj monster)
-		{
-			_monsters.Add(monster);
 		}
 
 		public List<BDMonsterObj> GetAllMonsters()

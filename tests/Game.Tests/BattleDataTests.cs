@@ -9,7 +9,7 @@ using Battle.Data;
 // self extra hurt 10 % a step.
 public class BattleDataTests
 {
-	static BattleDataV2 NewBattle() { return new BattleDataV2(7, 100); }
+	static BattleDataV2 NewBattle() { return new BattleDataV2(7, 100, 1); }
 	static BDMapBlock Cell(int index) { return BattleDataV2.Instance.Map.GetBlockObjs(new List<int> { index })[0]; }
 	static void Update() { BattleDataV2.Instance.BlockUpdate.Update(); }
 
@@ -167,13 +167,12 @@ public class BattleDataTests
 	[Fact]
 	public void MonstersAheadAndDefaultTargets()
 	{
-		var data = NewBattle();
-		var model = new BDModel { Name = "M", Sep = PlayerSep1.Guard };
-		model.Abilities[PlayerAbility.Atk] = 9;
-		var left = new BDMonsterObj(model, PlayerAttribute.Red, 0, 1, 2, 3);
-		var right = new BDMonsterObj(model, PlayerAttribute.Blue, 1, 4, 2, 1);
-		data.Monster.AddMonster(left);
-		data.Monster.AddMonster(right);
+		// Battle 2, step 1: a Red monster on columns 1-2 (Hp 300), a Blue one on columns 4-5 (Hp 80).
+		var data = new BattleDataV2(7, 100, 2);
+		data.Monster.CreateMonster(1);
+		var left = data.Monster.GetAllMonsters()[0];
+		var right = data.Monster.GetAllMonsters()[1];
+		left.BDModel.Sep = PlayerSep1.Guard;
 		var cell = PutHero(6, Hero(1));
 		Assert.Same(left, cell.GetTarget_Default());
 		right.OnAddBuffer(BDBaseBuffer.Create(2, right, 1));
@@ -183,7 +182,7 @@ public class BattleDataTests
 		Assert.True(cell.IsTargetAheadOfMe(left));
 		Assert.False(cell.IsTargetAheadOfMe(right));
 		Assert.True(cell.IsMonsterAheadOfMe((int)FilterAttributeType.Red, (int)FilterSepType.All, (int)FilterKindType.All, (int)EquationType.Equal, 1));
-		Assert.Equal(9, cell.GetEnemyAbilityAverage(PlayerAbility.Atk));
+		Assert.Equal(190, cell.GetEnemyAbilityAverage(PlayerAbility.Hp));
 
 		PutHero(1, Hero(2));
 		Assert.True(cell.IsUnitAmountAhead((int)FilterAttributeType.Blue, (int)FilterSepType.Fighter, (int)FilterKindType.Hero, (int)EquationType.Equal, 1));

@@ -4,19 +4,17 @@ using Common.Settings.TablesV3;
 namespace Battle.Data
 {
 	/// <summary>
-	/// One active of a skill, bound to the object that owns it.
+	/// One active of a skill.
 	/// </summary>
 	public class BDActive
 	{
 		public BDActive(IBDActionObj self, SkillTable.DefSTable.Struct data, bool isOpenAction)
 		{
-			this.Self = self;
 			this.ActiveId = data.ActiveId;
 			this.Timing = data.Timing;
 			this.IsOpenAction = isOpenAction;
 		}
 
-		public IBDActionObj Self { get; private set; }
 		public int ActiveId { get; private set; }
 		public TimingType Timing { get; private set; }
 		public bool IsOpenAction { get; private set; }

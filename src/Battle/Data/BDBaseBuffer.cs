@@ -8,21 +8,17 @@ namespace Battle.Data
 	/// </summary>
 	public class BDBaseBuffer
 	{
-		private BDBaseBuffer(int id, IBDActionObj owner, int lifeTime)
+		private BDBaseBuffer(int id)
 		{
 			this.Id = id;
-			this.Owner = owner;
-			this.LifeTime = lifeTime;
 		}
 
 		public static BDBaseBuffer Create(int bufferId, IBDActionObj owner, int lifeTime)
 		{
-			return new BDBaseBuffer(bufferId, owner, lifeTime);
+			return new BDBaseBuffer(bufferId);
 		}
 
 		public int Id { get; private set; }
-		public IBDActionObj Owner { get; private set; }
-		public int LifeTime { get; set; }
 
 		public BufferKind Kind
 		{

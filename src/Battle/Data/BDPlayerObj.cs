@@ -104,12 +104,6 @@ namespace Battle.Data
 	/// </summary>
 	public sealed class BDBuildingObj : BDMapBaseObj
 	{
-		public BDBuildingObj(int id)
-		{
-			this.Id = id;
-		}
-
-		public int Id { get; private set; }
 	}
 
 	/// <summary>

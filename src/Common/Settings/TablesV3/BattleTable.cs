@@ -43,10 +43,8 @@ namespace Common.Settings.TablesV3
                 [JsonName(0)]
                 public override int Id { get; set; }
                 [JsonName(1)]
-                public string Name { get; set; }
-                [JsonName(2)]
                 public Battle.Data.BufferKind Kind { get; set; }
-                [JsonName(3)]
+                [JsonName(2)]
                 public BufferType Type { get; set; }
             }
         }
