@@ -62,24 +62,17 @@ namespace Common.Players
 
         public void ShowTip(GameObject parent)
         {
-            AddView(parent, "ResourceItem/Tip");
+            Common.Resource.ResourceItemView.Add(parent, "ResourceItem/Tip", this);
         }
 
         public GameObject AddIconObj(GameObject parent, object[] param = null)
         {
-            return AddView(parent, "ResourceItem/Icon");
+            return Common.Resource.ResourceItemView.Add(parent, "ResourceItem/Icon", this);
         }
 
         public GameObject AddBigCardObj(GameObject parent, object[] param = null)
         {
-            return AddView(parent, "ResourceItem/BigCard");
-        }
-
-        private GameObject AddView(GameObject parent, string path)
-        {
-            GameObject go = parent.ExAddChild(Resources.Load<GameObject>(path));
-            go.GetComponent<Common.Resource.ResourceItemView>().SetItem(this);
-            return go;
+            return Common.Resource.ResourceItemView.Add(parent, "ResourceItem/BigCard", this);
         }
 
         /// <summary>

@@ -41,29 +41,22 @@ namespace Common.Resource
 
         public void ShowTip(GameObject parent)
         {
-            AddView(parent, "ResourceItem/Tip");
+            ResourceItemView.Add(parent, "ResourceItem/Tip", this);
         }
 
         public GameObject AddIconObj(GameObject parent, object[] param = null)
         {
-            return AddView(parent, "ResourceItem/Icon");
+            return ResourceItemView.Add(parent, "ResourceItem/Icon", this);
         }
 
         public GameObject AddSmallCardObj(GameObject parent, object[] param = null)
         {
-            return AddView(parent, "ResourceItem/SmallCard");
+            return ResourceItemView.Add(parent, "ResourceItem/SmallCard", this);
         }
 
         public GameObject AddBigCardObj(GameObject parent, object[] param = null)
         {
-            return AddView(parent, "ResourceItem/BigCard");
-        }
-
-        private GameObject AddView(GameObject parent, string path)
-        {
-            var obj = (GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>(path), parent.transform);
-            obj.GetComponent<ResourceItemView>().SetItem(this);
-            return obj;
+            return ResourceItemView.Add(parent, "ResourceItem/BigCard", this);
         }
     }
 }

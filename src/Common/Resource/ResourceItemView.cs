@@ -12,6 +12,16 @@ namespace Common.Resource
         public Text Count;
         public Text Msg;
 
+        /// <summary>
+        /// Puts the view at path under parent, showing item.
+        /// </summary>
+        public static GameObject Add(GameObject parent, string path, IResourceItem item)
+        {
+            GameObject go = parent.ExAddChild(Resources.Load<GameObject>(path));
+            go.GetComponent<ResourceItemView>().SetItem(item);
+            return go;
+        }
+
         public void SetItem(IResourceItem item)
         {
             if (Name != null)
