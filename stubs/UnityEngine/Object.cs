@@ -184,7 +184,7 @@ namespace UnityEngine
                     {
                         yield return field;
                     }
-                    if (field.IsInitOnly || field.IsNotSerialized || field.Name.Contains("<"))
+                    if (field.IsInitOnly || field.IsDefined(typeof(NonSerializedAttribute), false) || field.Name.Contains("<"))
                     {
                         continue;
                     }
