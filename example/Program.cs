@@ -108,7 +108,7 @@ static class Program
         {
             TimelineEvent(TimelineEventType.DISCOVER, "[2]", ActivityCalendarV2.Season.EDEN), TimelineEvent(TimelineEventType.MEET, "[101, 1]"),
             TimelineEvent(TimelineEventType.CROSS, "[0, 1, 3]"), TimelineEvent(TimelineEventType.AWAKE, "[101, 3]"),
-            TimelineEvent(TimelineEventType.FINISH, "[1]"),
+            TimelineEvent(TimelineEventType.FINISH, "[1]"), TimelineEvent(TimelineEventType.CENTURY, "[1]"),
         };
         for (int i = 0; i < events.Count; i++)
         {
@@ -182,6 +182,7 @@ static class Program
             }
             var tab = child.GetComponent<TabButton>();
             var text = child.GetComponent<Text>();
+            var picture = child.GetComponent<RawImage>();
             if (tab != null)
             {
                 tabs.Add(tab.IsOn ? "[" + child.name + "]" : child.name);
@@ -189,6 +190,10 @@ static class Program
             if (text != null)
             {
                 Console.WriteLine("  " + path + child.name + ": " + text.text);
+            }
+            if (picture != null && picture.texture != null)
+            {
+                Console.WriteLine("  " + path + child.name + ": picture " + picture.texture.name);
             }
             Print(child, path + child.name + "/");
         }

@@ -117,6 +117,8 @@ public class TimelineTests
         Show<TimelineBookRightJigsaw>(TimelineBookRightPage.JIGSAW, TimelineEventType.NOTICE, "[1]");
         Assert.Equal("jigsaw_shore", jigsaw.Container.GetComponentsInChildren<RawImage>().Single().texture.name);
 
+        Assert.Equal("timeline_ad_1", Show<TimelineBookRightCentry>(TimelineBookRightPage.AD, TimelineEventType.CENTURY, "[1]").AD.texture.name);
+
         var text = Show<TimelineBookRightString>(TimelineBookRightPage.STRING, TimelineEventType.FINISH, "[1]");
         Assert.Equal("A quiet shore under grey cliffs.", text.TxDetail.text);
 

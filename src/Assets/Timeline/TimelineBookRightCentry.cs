@@ -20,6 +20,7 @@ namespace Assets.Timeline
             // The timeline id must exist in PBSettingsV3.Timeline.
             var timeline = PBSettingsV3.Timeline[timelineId];
             var imagePath = timeline.FileName;
+            AD.ExSetTextureFromBundle(folderPath + imagePath, 0);
         }
     }
 }
