@@ -24,7 +24,7 @@ public class CoroutineV2 : IEnumeratorV2
 
     public bool isDone { get; private set; }
     public bool pause { get; set; }
-    public object Current { get { return _current == null ? null : _current.Current; } }
+    public object Current { get { return _current == null || pause ? null : _current.Current; } }
 
     private static MonoBehaviour SharedRunner
     {
@@ -104,7 +104,6 @@ public class CoroutineV2 : IEnumeratorV2
         {
             if (pause)
             {
-                _current = null;
                 return true;
             }
             if (_current != null && _current.MoveNext())

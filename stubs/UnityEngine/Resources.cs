@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Resources: reads the project's assets from the Resources folder beside
 // the program (src/Assets/Resources, copied to the output folder as Assets/Resources). Loaded assets
-// are cached by path.
+// are cached by type and full path under Root.
 //
 // A view (prefab) is <path>.json:
 //   { "name": "Panel", "active": true,
@@ -48,7 +48,7 @@ namespace UnityEngine
 
         public static Object Load(string path, Type type)
         {
-            var key = type.Name + ":" + path;
+            var key = type.Name + ":" + Path.GetFullPath(Path.Combine(Root, path));
             Object asset;
             if (!Cache.TryGetValue(key, out asset))
             {
@@ -69,6 +69,10 @@ namespace UnityEngine
             {
                 var art = (Object)Activator.CreateInstance(type == typeof(Object) ? typeof(Texture2D) : type, true);
                 art.name = name;
+                if (art is Material)
+                {
+                    ((Material)art).shader = Shader.Find(name);
+                }
                 return art;
             }
             var file = new[] { ".json", ".txt", "" }.Select(e => Path.Combine(Root, path + e)).FirstOrDefault(File.Exists);
@@ -96,12 +100,39 @@ namespace UnityEngine
             return type == typeof(GameObject) || type == typeof(Object) ? root : (Object)root.GetComponent(type);
         }
 
+        static bool _scriptsLoaded;
+
+        /// <summary>
+        /// Finds a component or asset type by full or simple name. As Unity has every script assembly
+        /// loaded, a name not found among the loaded assemblies loads those beside the program first.
+        /// </summary>
         internal static Type FindType(string name)
         {
             if (name == null)
             {
                 return null;
             }
+            var type = FindLoadedType(name);
+            if (type == null && !_scriptsLoaded)
+            {
+                _scriptsLoaded = true;
+                foreach (var file in Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
+                {
+                    try
+                    {
+                        Assembly.LoadFrom(file);
+                    }
+                    catch (BadImageFormatException)
+                    {
+                    }
+                }
+                type = FindLoadedType(name);
+            }
+            return type;
+        }
+
+        static Type FindLoadedType(string name)
+        {
             return AppDomain.CurrentDomain.GetAssemblies()
                 .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
                 .Where(t => (t.FullName == name || t.Name == name) && typeof(Object).IsAssignableFrom(t))

@@ -112,6 +112,7 @@ public class GuideBookTests
         msg = panel.GetComponentInChildren<GuideMessage>();
         Assert.True(panel.DontTouchMask.activeSelf);
         Assert.Equal("Welcome, commander.", msg.TxTalk.text);
+        Assert.Equal("UnlockGlow", panel.OperateContent.transform.GetChild(0).Find("step1/Icon").GetComponent<Image>().material.shader.name);
         EngineLoop.Run();
         Assert.True(Time.time - start >= 4 && !panel.DontTouchMask.activeSelf);
         msg.OnClickNext();

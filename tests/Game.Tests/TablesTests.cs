@@ -1,9 +1,11 @@
 using System;
+using System.IO;
 using System.Linq;
 using Common.Resource;
 using Common.Settings;
 using Common.Settings.TablesV3;
 using Engine.TableV3;
+using UnityEngine;
 
 namespace Game.Tests
 {
@@ -23,6 +25,15 @@ namespace Game.Tests
             PBSettingsV3.Reset();
             Assert.NotSame(level, PBSettingsV3.Level);
             Assert.Equal(100, PBSettingsV3.Level[10].Value(2));
+
+            // a host pointing Root at another Resources folder reads its tables after a reset
+            var root = Resources.Root;
+            Resources.Root = Directory.CreateTempSubdirectory().FullName;
+            File.WriteAllText(Path.Combine(Resources.Root, "Tables.json"), "{ \"#level\": [[10, 0, 0, 0, 7]] }");
+            PBSettingsV3.Reset();
+            Assert.Equal(7, PBSettingsV3.Level[10].Value(2));
+            Resources.Root = root;
+            PBSettingsV3.Reset();
         }
 
         [Fact]

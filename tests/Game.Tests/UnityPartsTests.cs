@@ -69,6 +69,19 @@ public class UnityPartsTests
         Assert.DoesNotContain(raw.GetComponents<Animator>(), a => a);
     }
 
+    [Fact]
+    public void PausedCoroutineChainKeepsItsStep()
+    {
+        var ticks = 0;
+        var chain = CoroutineV2.Single(Enumerable.Range(0, 11).Select(i => ++ticks).GetEnumerator());
+        for (int i = 0; i < 4; i++) chain.MoveNext();
+        chain.pause = true;
+        Assert.True(chain.MoveNext() && chain.Current == null && ticks == 4);
+        chain.pause = false;
+        while (chain.MoveNext()) { }
+        Assert.Equal(11, ticks);
+    }
+
     static IEnumerator Sequence(IEnumerator first, IEnumerator second)
     {
         yield return first;
