@@ -67,7 +67,16 @@ static class Program
         search.InputObj.AllianceInpute.text = "iron";
         Click(search.gameObject, "SearchBtn");
         PrintRows(rank);
+        for (int i = 26; i <= 30; i++)
+        {
+            server.Alliances.Add(new GameServer.Alliance { Id = i, Name = "Ember Guard " + i, Ability = 1000, Point = i, Member = 10, Max = 30 });
+        }
         var recommend = AllianceRecommandUI.addObject(MainControl.NowCanvas);
+        PrintRows(recommend);
+        Console.WriteLine("> pull the list past its end");
+        var list = recommend.GetComponentInChildren<ScrollRectV2_Resource>();
+        list.content.anchoredPosition = new Vector2(0, 40);
+        list.OnEndDrag(new UnityEngine.EventSystems.PointerEventData());
         PrintRows(recommend);
         Click(recommend, "CreateBtn");
         Print(MainControl.NowCanvas.GetComponentInChildren<AllianceCreateUI>().gameObject);

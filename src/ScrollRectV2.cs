@@ -1,21 +1,29 @@
 using System;
 using UnityEngine;
 using UnityEngine.Events;
+using UnityEngine.EventSystems;
 
 /// <summary>
 /// A scroll list: setting itemCount makes one cell per item under content from the cell
-/// prefab and calls onItemShow(index, cell) for each.
+/// prefab and calls onItemShow(index, cell) for each. A list let go of past its bounds springs
+/// back and calls onExceedBoundsAndRebound with how far it went past.
 /// </summary>
-public class ScrollRectV2 : MonoBehaviour
+public class ScrollRectV2 : MonoBehaviour, IEndDragHandler
 {
     [Serializable]
     public class ItemEvent : UnityEvent<int, GameObject>
     {
     }
 
+    [Serializable]
+    public class ExceedEvent : UnityEvent<Vector2>
+    {
+    }
+
     public RectTransform content;
     public GameObject prefab;
     public ItemEvent onItemShow = new ItemEvent();
+    public ExceedEvent onExceedBoundsAndRebound = new ExceedEvent();
     private int _itemCount;
 
     protected virtual GameObject CellPrefab
@@ -52,5 +60,22 @@ public class ScrollRectV2 : MonoBehaviour
         index = Mathf.Max(0, Mathf.Min(index, _itemCount - 1));
         float height = ((RectTransform)CellPrefab.transform).sizeDelta.y;
         content.anchoredPosition = new Vector2(content.anchoredPosition.x, index * height);
+    }
+
+    /// <summary>
+    /// On letting go of a drag: content.anchoredPosition.y runs from 0 at the start to the cells'
+    /// height less the list's own at the end; y past the end gives a positive distance, y below 0
+    /// a negative one.
+    /// </summary>
+    public void OnEndDrag(PointerEventData eventData)
+    {
+        float end = Mathf.Max(0, _itemCount * ((RectTransform)CellPrefab.transform).sizeDelta.y - ((RectTransform)transform).sizeDelta.y);
+        float y = content.anchoredPosition.y;
+        float past = y < 0 ? y : Mathf.Max(0, y - end);
+        if (past != 0)
+        {
+            content.anchoredPosition = new Vector2(content.anchoredPosition.x, y - past);
+            onExceedBoundsAndRebound.Invoke(new Vector2(0, past));
+        }
     }
 }

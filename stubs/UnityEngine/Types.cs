@@ -45,6 +45,7 @@ namespace UnityEngine
         public static int Abs(int i) { return Math.Abs(i); }
         public static int Min(int a, int b) { return Math.Min(a, b); }
         public static int Max(int a, int b) { return Math.Max(a, b); }
+        public static float Max(float a, float b) { return Math.Max(a, b); }
     }
 
     public static class Random

@@ -46,6 +46,14 @@ public class AllianceTests
         return list.content.GetComponentsInChildren<AllianceListRow>();
     }
 
+    /// <summary>Drags the list's content to y and lets go.</summary>
+    static void Pull(ScrollRectV2 list, float y)
+    {
+        list.content.anchoredPosition = new Vector2(0, y);
+        list.OnEndDrag(new UnityEngine.EventSystems.PointerEventData());
+        EngineLoop.Run();
+    }
+
     [Fact]
     public void RankScreenSwitchesTabsAndReturnResetsState()
     {
@@ -102,11 +110,12 @@ public class AllianceTests
         var ui = AllianceSearchListUI.addObject(Boot(), AllianceRowInfoUIType.SEARCH).GetComponent<AllianceSearchListUI>();
         EngineLoop.Run();
         Assert.Equal(20, ui.LayoutGroup.itemCount);
-        ui.SetOnExceedBoundsAndRebound(new Vector2(0, 1));
-        EngineLoop.Run();
+        Pull(ui.LayoutGroup, -40);
+        Assert.Equal(20, ui.LayoutGroup.itemCount);
+        Assert.Equal(0, ui.LayoutGroup.content.anchoredPosition.y);
+        Pull(ui.LayoutGroup, 40);
         Assert.Equal(25, ui.LayoutGroup.itemCount);
-        ui.SetOnExceedBoundsAndRebound(new Vector2(0, 1));
-        EngineLoop.Run();
+        Pull(ui.LayoutGroup, 40);
         Assert.Equal(25, ui.LayoutGroup.itemCount);
 
         ui.InputObj.AllianceInpute.text = "iron";

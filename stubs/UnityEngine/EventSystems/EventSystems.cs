@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.EventSystems: a tap reaches a component through IPointerClickHandler.
+// Stand-in for UnityEngine.EventSystems: a tap reaches a component through IPointerClickHandler,
+// the end of a drag through IEndDragHandler.
 namespace UnityEngine.EventSystems
 {
     public class PointerEventData
@@ -8,5 +9,10 @@ namespace UnityEngine.EventSystems
     public interface IPointerClickHandler
     {
         void OnPointerClick(PointerEventData eventData);
+    }
+
+    public interface IEndDragHandler
+    {
+        void OnEndDrag(PointerEventData eventData);
     }
 }
