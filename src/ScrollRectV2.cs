@@ -31,6 +31,11 @@ public class ScrollRectV2 : MonoBehaviour, IEndDragHandler
         get { return prefab; }
     }
 
+    private float CellHeight
+    {
+        get { return ((RectTransform)CellPrefab.transform).sizeDelta.y; }
+    }
+
     public int itemCount
     {
         get { return _itemCount; }
@@ -58,8 +63,7 @@ public class ScrollRectV2 : MonoBehaviour, IEndDragHandler
     public void ScrollToItem(int index, bool immediately = false)
     {
         index = Mathf.Max(0, Mathf.Min(index, _itemCount - 1));
-        float height = ((RectTransform)CellPrefab.transform).sizeDelta.y;
-        content.anchoredPosition = new Vector2(content.anchoredPosition.x, index * height);
+        content.anchoredPosition = new Vector2(content.anchoredPosition.x, index * CellHeight);
     }
 
     /// <summary>
@@ -69,7 +73,7 @@ public class ScrollRectV2 : MonoBehaviour, IEndDragHandler
     /// </summary>
     public void OnEndDrag(PointerEventData eventData)
     {
-        float end = Mathf.Max(0, _itemCount * ((RectTransform)CellPrefab.transform).sizeDelta.y - ((RectTransform)transform).sizeDelta.y);
+        float end = Mathf.Max(0, _itemCount * CellHeight - ((RectTransform)transform).sizeDelta.y);
         float y = content.anchoredPosition.y;
         float past = y < 0 ? y : Mathf.Max(0, y - end);
         if (past != 0)
