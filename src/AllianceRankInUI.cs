@@ -93,14 +93,16 @@ public class AllianceRankInUI : MonoBehaviour
 		// The tab's name must be "Button" followed by the numeric RankInType value, for example
 		// "Button2"; any other name makes int.Parse throw.
 		_type = (RankInType)int.Parse(str);
+		// A fetch still running for the tab left behind is stopped, so its reply cannot fill this
+		// tab; that tab keeps its flag and asks again when it is shown.
+		CoroutineV2.StopCoroutinesBy(this, true);
 		updateUI();
 	}
 	void updateUI()
 	{
 		if (UpdateFlag == true)
 		{
-			// Only one GetRankList runs at a time; switching tabs mid-fetch may show data for the
-			// tab that started the request.
+			// Only one GetRankList runs at a time: SwitchType stops the previous tab's fetch.
 			CoroutineV2.Single(GetRankList(_type)).Start(this);
 		}
 			

@@ -29,6 +29,7 @@ public class AllianceSearchListUI : MonoBehaviour
 	string									_searchName;
 
 	AllianceSearchCondition					_searchUI;
+	CoroutineV2								_loading;
 	
 	public static int						NowAllianceID	= 0;
 
@@ -182,6 +183,8 @@ public class AllianceSearchListUI : MonoBehaviour
 		_allianceLists.Clear();
 		_pageFlag.Clear();	
 		_endFlag						= true;
+		// A page still loading for the old search is dropped with its list.
+		CoroutineV2.StopCoroutinesBy( this );
 	}
 	
 	void GetAllianceLists()
@@ -189,7 +192,8 @@ public class AllianceSearchListUI : MonoBehaviour
 		// Skips the request when this page has already loaded or the last page was reached.
 		if( isNeedGetListFromServer && _endFlag )
 		{
-			CoroutineV2.Single(GetAllianceList()).Start( this );
+			_loading					= CoroutineV2.Single(GetAllianceList());
+			_loading.Start( this );
 		}
 	}
 	
@@ -245,6 +249,11 @@ public class AllianceSearchListUI : MonoBehaviour
 			return;
 		}
 		if( pos.y <= 0 )
+		{
+			return;
+		}
+		// A pull while a page is still loading waits for that page, so its reply marks its own page.
+		if( _loading != null && !_loading.isDone )
 		{
 			return;
 		}

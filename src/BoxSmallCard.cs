@@ -238,10 +238,12 @@ public class BoxSmallCard
     public void ResetCard()
     {
         // The callback and mode stay as they were. With the ids cleared, OnClick stops at its
-        // empty-id check.
+        // empty-id check. The field is cleared too, since Destroy only takes effect at the end of
+        // the frame and a SetBoxData before then must build a new card.
         _pid = string.Empty;
         _cid = 0;
         Destroy(card);
+        card = null;
     }
 
     BoxSmallCard Self { get { return _instance; } }

@@ -46,12 +46,12 @@ public class AllianceTests
         return list.content.GetComponentsInChildren<AllianceListRow>();
     }
 
-    /// <summary>Drags the list's content to y and lets go.</summary>
-    static void Pull(ScrollRectV2 list, float y)
+    /// <summary>Drags the list's content to y and lets go; run: waits for what that asks.</summary>
+    static void Pull(ScrollRectV2 list, float y, bool run = true)
     {
         list.content.anchoredPosition = new Vector2(0, y);
         list.OnEndDrag(new UnityEngine.EventSystems.PointerEventData());
-        EngineLoop.Run();
+        if (run) EngineLoop.Run();
     }
 
     [Fact]
@@ -88,6 +88,15 @@ public class AllianceTests
         var first = Rows(ui.LayoutGroup)[0];
         Assert.Equal(new[] { "1", byAbility[0].Ability.ToString() }, new[] { first.RankTxt.text, first.ValueTxt.text });
 
+        // back on the ability tab before the point reply comes (the server waits on the lock)
+        lock (Server.Alliances)
+        {
+            ui.TabButtons[1].IsOn = true;
+            ui.TabButtons[0].IsOn = true;
+        }
+        EngineLoop.Run();
+        Assert.Equal(byAbility.Select(a => a.Id), data.AbilityLists.Select(r => r.Id));
+        Assert.True(data.PointFlag);
         ui.TabButtons[1].IsOn = true;
         EngineLoop.Run();
         Assert.Equal(Server.Alliances.Max(a => a.Point).ToString(), Rows(ui.LayoutGroup)[0].ValueTxt.text);
@@ -107,19 +116,38 @@ public class AllianceTests
     [Fact]
     public void SearchListPagesSearchesAndFilters()
     {
+        var extra = Enumerable.Range(26, 20).Select(i => new Alliance { Id = i, Name = "Extra " + i, Max = 30 }).ToList();
+        lock (Server.Alliances) Server.Alliances.AddRange(extra);
         var ui = AllianceSearchListUI.addObject(Boot(), AllianceRowInfoUIType.SEARCH).GetComponent<AllianceSearchListUI>();
         EngineLoop.Run();
         Assert.Equal(20, ui.LayoutGroup.itemCount);
         Pull(ui.LayoutGroup, -40);
         Assert.Equal(20, ui.LayoutGroup.itemCount);
         Assert.Equal(0, ui.LayoutGroup.content.anchoredPosition.y);
+        // a second pull while page 2 loads (the server waits on the lock) loads no page of its own
+        lock (Server.Alliances)
+        {
+            Pull(ui.LayoutGroup, 40, false);
+            Pull(ui.LayoutGroup, 40, false);
+        }
+        EngineLoop.Run();
+        Assert.Equal(40, ui.LayoutGroup.itemCount);
         Pull(ui.LayoutGroup, 40);
-        Assert.Equal(25, ui.LayoutGroup.itemCount);
+        Assert.Equal(45, ui.LayoutGroup.itemCount);
         Pull(ui.LayoutGroup, 40);
-        Assert.Equal(25, ui.LayoutGroup.itemCount);
+        Assert.Equal(45, ui.LayoutGroup.itemCount);
+        lock (Server.Alliances) Server.Alliances.RemoveAll(extra.Contains);
 
-        ui.InputObj.AllianceInpute.text = "iron";
+        // a new search drops the page still loading for the one before
+        ui.InputObj.AllianceInpute.text = "guard";
         Click(ui, "SearchBtn");
+        lock (Server.Alliances)
+        {
+            Pull(ui.LayoutGroup, 40, false);
+            ui.InputObj.AllianceInpute.text = "iron";
+            ui.transform.Find("SearchBtn").GetComponent<Button>().onClick.Invoke();
+        }
+        EngineLoop.Run();
         Assert.Equal(5, Rows(ui.LayoutGroup).Count(r => r.NameTxt.text.StartsWith("Iron")));
         Assert.Equal(5, ui.LayoutGroup.itemCount);
         foreach (var bad in new[] { "Damn", "a!b" })

@@ -176,8 +176,8 @@ namespace Assets.Timeline
                     break;
                 case TimelineEventType.MEET:
                     int eventId = (int)_info.Data[0];
-                    // With an id of 0, no card is set up and the story type stays NONE, so the
-                    // story button plays nothing.
+                    // With an id of 0, no card is set up, the event name stays shown and the story
+                    // type stays NONE, so the story button plays nothing.
                     if (eventId != 0)
                     {
                         PlayerBase player = new PlayerBase(eventId);
@@ -196,13 +196,12 @@ namespace Assets.Timeline
                         {
                             card.ResetUI(player);
                         }
+                        // The card container and hero name replace the event name.
+                        ObjSmallCard.SetActive(true);
+                        TxName.gameObject.SetActive(false);
+                        TxHeroName.gameObject.SetActive(true);
+                        TxHeroName.text = PBSettingsV3.Card[(int)_info.Data[0]].Name;
                     }
-                    // The card container and hero name are shown for every MEET event, including
-                    // id 0.
-                    ObjSmallCard.SetActive(true);
-                    TxName.gameObject.SetActive(false);
-                    TxHeroName.gameObject.SetActive(true);
-                    TxHeroName.text = PBSettingsV3.Card[(int)_info.Data[0]].Name;
 
                     _rightPage = TimelineBookRightPage.STORY;
                     break;

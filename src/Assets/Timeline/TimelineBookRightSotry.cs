@@ -21,12 +21,12 @@ namespace Assets.Timeline
         {
             bool isPlay = false;
             // For a meeting, the story is replayable once either the start or the end story of any
-            // of the card's story battles is recorded.
+            // of the card's story battles is recorded. An id of 0 has no card and so no battles.
             if (info.Type == TimelineEventType.MEET)
             {
                 var player = new PlayerBase((int)info.Data[0]);
 
-                if (PBSettingsV3.Card[player.CardId].StoryBattles != null)
+                if (player.CardId != 0 && PBSettingsV3.Card[player.CardId].StoryBattles != null)
                 {
                     StoryManager.SubFootholdStoryData data;
 
