@@ -24,10 +24,10 @@ public class AllianceTests
         return MainControl.NowCanvas;
     }
 
-    static void Click(Component screen, string path)
+    static void Click(Component screen, string path, bool run = true)
     {
         screen.transform.Find(path).GetComponent<Button>().onClick.Invoke();
-        EngineLoop.Run();
+        if (run) EngineLoop.Run();
     }
 
     static string Message()
@@ -145,7 +145,7 @@ public class AllianceTests
         {
             Pull(ui.LayoutGroup, 40, false);
             ui.InputObj.AllianceInpute.text = "iron";
-            ui.transform.Find("SearchBtn").GetComponent<Button>().onClick.Invoke();
+            Click(ui, "SearchBtn", false);
         }
         EngineLoop.Run();
         Assert.Equal(5, Rows(ui.LayoutGroup).Count(r => r.NameTxt.text.StartsWith("Iron")));
