@@ -1950,7 +1950,7 @@ public enum PlayerRacial
 /// <summary>
 /// 玩家職業類型
 /// </summary>
-public enum PlayerSep1
+public enum PlayerSep
 {
     /// <summary>
     /// Fighter to Pastor run 1 to 5, in the same order as AudioID Attack_Fighter to Attack_Pastor,

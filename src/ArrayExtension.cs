@@ -8,7 +8,7 @@ public static class ArrayExtension
     /// Returns default(T) for a null or empty array; otherwise any index from 0 to Length-1, since
     /// the int Range excludes its upper bound.
     /// </summary>
-    public static T ExGetRandom1<T>(this T[] array)
+    public static T ExGetRandom<T>(this T[] array)
     {
         if (array == null || array.Length == 0)
         {

@@ -13,7 +13,7 @@ public class BattleDataTests
 	static BDMapBlock Cell(int index) { return BattleDataV2.Instance.Map.GetBlockObjs(new List<int> { index })[0]; }
 	static void Update() { BattleDataV2.Instance.BlockUpdate.Update(); }
 
-	static BDHero Hero(int orderId, int hp = 50, int atk = 0, int def = 0, PlayerSep1 sep = PlayerSep1.Fighter)
+	static BDHero Hero(int orderId, int hp = 50, int atk = 0, int def = 0, PlayerSep sep = PlayerSep.Fighter)
 	{
 		var hero = new BDHero { Name = "H" + orderId, OrderId = orderId, Sep = sep, MvpRate = 5, Gas = 3 };
 		hero.Abilities[PlayerAbility.Hp] = hp;
@@ -61,7 +61,7 @@ public class BattleDataTests
 		var hero = Hero(3, hp: 40);
 		hero.DefaultBuffers.Add(new BDModel.DefaultBuffer { BufferId = 1, LifeTime = 2 });
 		var cell = PutHero(6, hero, PlayerAttribute.Green);
-		Assert.Equal(("H3", PlayerKind.HERO, PlayerSep1.Fighter, PlayerAttribute.Green), (cell.ObjName, cell.Kind, cell.Sep, cell.Attribute));
+		Assert.Equal(("H3", PlayerKind.HERO, PlayerSep.Fighter, PlayerAttribute.Green), (cell.ObjName, cell.Kind, cell.Sep, cell.Attribute));
 		Assert.Equal((40, 40, 3, 10, 5), (cell.Hp, cell.MaxHp, cell.Gas, cell.MaxGas, cell.MvpRate));
 		Assert.Equal("格子7", Cell(7).ObjName);
 		Assert.Equal(PlayerKind.Nil, Cell(7).Kind);
@@ -172,7 +172,7 @@ public class BattleDataTests
 		data.Monster.CreateMonster(1);
 		var left = data.Monster.GetAllMonsters()[0];
 		var right = data.Monster.GetAllMonsters()[1];
-		left.BDModel.Sep = PlayerSep1.Guard;
+		left.BDModel.Sep = PlayerSep.Guard;
 		var cell = PutHero(6, Hero(1));
 		Assert.Same(left, cell.GetTarget_Default());
 		right.OnAddBuffer(BDBaseBuffer.Create(2, right, 1));
@@ -218,8 +218,8 @@ public class BattleDataTests
 	public void FiltersPickTheRightObjects()
 	{
 		NewBattle();
-		var blue = PutHero(5, Hero(1, hp: 30, sep: PlayerSep1.Guard), PlayerAttribute.Blue);
-		var red = PutHero(8, Hero(2, hp: 50, sep: PlayerSep1.Master), PlayerAttribute.Red);
+		var blue = PutHero(5, Hero(1, hp: 30, sep: PlayerSep.Guard), PlayerAttribute.Blue);
+		var red = PutHero(8, Hero(2, hp: 50, sep: PlayerSep.Master), PlayerAttribute.Red);
 		Cell(3).OnCall(new BDArmy(), PlayerAttribute.Red);
 		Update();
 		var army = Cell(3);
@@ -273,7 +273,7 @@ public class BattleDataTests
 		Assert.All(first.Where((x, i) => i % 4 == 2), x => Assert.InRange((int)(DirectionType)x, 1, 8));
 		Assert.Equal(4, first.Where((x, i) => i % 4 == 0).Distinct().Count());
 		Assert.Equal(PlayerAttribute.Nil, SelectMethodV2.Attribute(SelectAttributeType.MyAttribute));
-		Assert.Equal(PlayerSep1.Pastor, SelectMethodV2.Sep(SelectSepType.Pastor));
+		Assert.Equal(PlayerSep.Pastor, SelectMethodV2.Sep(SelectSepType.Pastor));
 		Assert.Throws<NotSupportedException>(() => SelectMethodV2.Sep((SelectSepType)99));
 	}
 }

@@ -24,9 +24,9 @@ public class HelpersTests
         Assert.Equal(new[] { 0, 0 }, values);
         for (int i = 0; i < 20; i++)
         {
-            Assert.Contains(new[] { 7, 8 }.ExGetRandom1(), new[] { 7, 8 });
+            Assert.Contains(new[] { 7, 8 }.ExGetRandom(), new[] { 7, 8 });
         }
-        Assert.Null(new string[0].ExGetRandom1());
+        Assert.Null(new string[0].ExGetRandom());
 
         var list = new List<string> { "a", "b" };
         list.ExAdd(null);

@@ -148,14 +148,14 @@ namespace Battle.Data
             }
         }
 
-        public PlayerSep1 Sep
+        public PlayerSep Sep
         {
             get
             {
                 var tmpMapPlayerObj = this.GetMapObj<BDMapPlayerObj>();
                 if(tmpMapPlayerObj != null)
                     return tmpMapPlayerObj.BDPlayerObj.BDModel.Sep;
-                return PlayerSep1.Nil;
+                return PlayerSep.Nil;
             }
         }
 

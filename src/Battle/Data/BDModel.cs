@@ -16,7 +16,7 @@ namespace Battle.Data
 		}
 
 		public string Name { get; set; }
-		public PlayerSep1 Sep { get; set; }
+		public PlayerSep Sep { get; set; }
 		public PlayerKind Kind { get; set; }
 		public int OId { get; set; }
 		public int OrderId { get; set; }

@@ -25,7 +25,7 @@ namespace Battle.Data
 		public List<int> LocationRange { get; private set; }
 
 		public PlayerAttribute Attribute { get; private set; }
-		public PlayerSep1 Sep { get { return this.BDModel.Sep; } }
+		public PlayerSep Sep { get { return this.BDModel.Sep; } }
 		public PlayerKind Kind { get { return this.BDModel.Kind; } }
 		public int OId { get { return this.BDModel.OId; } }
 		public bool IsEmpty { get { return false; } }

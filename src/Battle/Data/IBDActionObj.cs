@@ -13,7 +13,7 @@ namespace Battle.Data
 			get;
 		}
 
-		PlayerSep1 Sep
+		PlayerSep Sep
 		{
 			get;
 		}

@@ -350,24 +350,24 @@ namespace Battle.Data
             throw new NotSupportedException("未知的選擇屬性 : " + attribute);
         }
 
-        public static PlayerSep1 Sep(SelectSepType sep)
+        public static PlayerSep Sep(SelectSepType sep)
         {
             switch (sep)
             {
                 case SelectSepType.Fighter:
-                    return PlayerSep1.Fighter;
+                    return PlayerSep.Fighter;
 
                 case SelectSepType.Guard:
-                    return PlayerSep1.Guard;
+                    return PlayerSep.Guard;
 
                 case SelectSepType.Archer:
-                    return PlayerSep1.Archer;
+                    return PlayerSep.Archer;
 
                 case SelectSepType.Master:
-                    return PlayerSep1.Master;
+                    return PlayerSep.Master;
 
                 case SelectSepType.Pastor:
-                    return PlayerSep1.Pastor;
+                    return PlayerSep.Pastor;
             }
 
             // There is no Nil or combined case here; only the five single classes are accepted.
@@ -498,34 +498,34 @@ namespace Battle.Data
         /// U讀者, ToType 系列的方法 : 
         /// 可以將 過濾條件, 轉換為想過濾的東西 EX: FilterAttributeTypeToSeeds 將 四屬性過濾條件 轉換為 屬性列表
         /// </summary>
-        public static HashSet<PlayerSep1> ToSep(IBDActionObj self, FilterSepType filterType)
+        public static HashSet<PlayerSep> ToSep(IBDActionObj self, FilterSepType filterType)
         {
-            var result = new HashSet<PlayerSep1>();
+            var result = new HashSet<PlayerSep>();
             // FilterSepType.All has no case and throws, so callers check for All before calling,
             // as IsEqualSep and FilterSepTypeObj do.
             switch (filterType)
             {
                     //傳統的
                 case FilterSepType.Fighter:
-                    result.Add(PlayerSep1.Fighter);
+                    result.Add(PlayerSep.Fighter);
                     break;
                 case FilterSepType.Guard:
-                    result.Add(PlayerSep1.Guard);
+                    result.Add(PlayerSep.Guard);
                     break;
                 case FilterSepType.Archer:
-                    result.Add(PlayerSep1.Archer);
+                    result.Add(PlayerSep.Archer);
                     break;
                 case FilterSepType.Master:
-                    result.Add(PlayerSep1.Master);
+                    result.Add(PlayerSep.Master);
                     break;
                 case FilterSepType.Pastor:
-                    result.Add(PlayerSep1.Pastor);
+                    result.Add(PlayerSep.Pastor);
                     break;
                 // Despite its name, this case adds self's class, not its colour.
                 case FilterSepType.MyAttribute:
                     if (self == null)
                     {
-                        result.Add(PlayerSep1.Nil);
+                        result.Add(PlayerSep.Nil);
                     }
                     else
                     {
@@ -533,74 +533,74 @@ namespace Battle.Data
                     }
                     break;
                 case FilterSepType.FG:
-                    result.Add(PlayerSep1.Fighter);
-                    result.Add(PlayerSep1.Guard);
+                    result.Add(PlayerSep.Fighter);
+                    result.Add(PlayerSep.Guard);
                     break;
                 case FilterSepType.FA:
-                    result.Add(PlayerSep1.Fighter);
-                    result.Add(PlayerSep1.Archer);
+                    result.Add(PlayerSep.Fighter);
+                    result.Add(PlayerSep.Archer);
                     break;
                 case FilterSepType.FM:
-                    result.Add(PlayerSep1.Fighter);
-                    result.Add(PlayerSep1.Master);
+                    result.Add(PlayerSep.Fighter);
+                    result.Add(PlayerSep.Master);
                     break;
                 case FilterSepType.FP:
-                    result.Add(PlayerSep1.Fighter);
-                    result.Add(PlayerSep1.Pastor);
+                    result.Add(PlayerSep.Fighter);
+                    result.Add(PlayerSep.Pastor);
                     break;
                 case FilterSepType.GA:
-                    result.Add(PlayerSep1.Guard);
-                    result.Add(PlayerSep1.Archer);
+                    result.Add(PlayerSep.Guard);
+                    result.Add(PlayerSep.Archer);
                     break;
                 case FilterSepType.GM:
-                    result.Add(PlayerSep1.Guard);
-                    result.Add(PlayerSep1.Master);
+                    result.Add(PlayerSep.Guard);
+                    result.Add(PlayerSep.Master);
                     break;
                 case FilterSepType.GP:
-                    result.Add(PlayerSep1.Guard);
-                    result.Add(PlayerSep1.Pastor);
+                    result.Add(PlayerSep.Guard);
+                    result.Add(PlayerSep.Pastor);
                     break;
                 case FilterSepType.AM:
-                    result.Add(PlayerSep1.Archer);
-                    result.Add(PlayerSep1.Master);
+                    result.Add(PlayerSep.Archer);
+                    result.Add(PlayerSep.Master);
                     break;
                 case FilterSepType.AP:
-                    result.Add(PlayerSep1.Archer);
-                    result.Add(PlayerSep1.Pastor);
+                    result.Add(PlayerSep.Archer);
+                    result.Add(PlayerSep.Pastor);
                     break;
                 case FilterSepType.MP:
-                    result.Add(PlayerSep1.Master);
-                    result.Add(PlayerSep1.Pastor);
+                    result.Add(PlayerSep.Master);
+                    result.Add(PlayerSep.Pastor);
                     break;
                 case FilterSepType.N_Fighter:
-                    result.Add(PlayerSep1.Guard);
-                    result.Add(PlayerSep1.Archer);
-                    result.Add(PlayerSep1.Master);
-                    result.Add(PlayerSep1.Pastor);
+                    result.Add(PlayerSep.Guard);
+                    result.Add(PlayerSep.Archer);
+                    result.Add(PlayerSep.Master);
+                    result.Add(PlayerSep.Pastor);
                     break;
                 case FilterSepType.N_Guard:
-                    result.Add(PlayerSep1.Fighter);
-                    result.Add(PlayerSep1.Archer);
-                    result.Add(PlayerSep1.Master);
-                    result.Add(PlayerSep1.Pastor);
+                    result.Add(PlayerSep.Fighter);
+                    result.Add(PlayerSep.Archer);
+                    result.Add(PlayerSep.Master);
+                    result.Add(PlayerSep.Pastor);
                     break;
                 case FilterSepType.N_Archer:
-                    result.Add(PlayerSep1.Fighter);
-                    result.Add(PlayerSep1.Guard);
-                    result.Add(PlayerSep1.Master);
-                    result.Add(PlayerSep1.Pastor);
+                    result.Add(PlayerSep.Fighter);
+                    result.Add(PlayerSep.Guard);
+                    result.Add(PlayerSep.Master);
+                    result.Add(PlayerSep.Pastor);
                     break;
                 case FilterSepType.N_Master:
-                    result.Add(PlayerSep1.Fighter);
-                    result.Add(PlayerSep1.Guard);
-                    result.Add(PlayerSep1.Archer);
-                    result.Add(PlayerSep1.Pastor);
+                    result.Add(PlayerSep.Fighter);
+                    result.Add(PlayerSep.Guard);
+                    result.Add(PlayerSep.Archer);
+                    result.Add(PlayerSep.Pastor);
                     break;
                 case FilterSepType.N_Pastor:
-                    result.Add(PlayerSep1.Fighter);
-                    result.Add(PlayerSep1.Guard);
-                    result.Add(PlayerSep1.Archer);
-                    result.Add(PlayerSep1.Master);
+                    result.Add(PlayerSep.Fighter);
+                    result.Add(PlayerSep.Guard);
+                    result.Add(PlayerSep.Archer);
+                    result.Add(PlayerSep.Master);
                     break;
 
                 default:
@@ -673,7 +673,7 @@ namespace Battle.Data
             if (type == FilterSepType.All)
             {
                 // All is handled here because ToSep throws for it; a Nil class never matches All.
-                return (player.Sep != PlayerSep1.Nil);
+                return (player.Sep != PlayerSep.Nil);
             }
 
             var result = ToSep(player, type);
@@ -719,7 +719,7 @@ namespace Battle.Data
             if (type == FilterSepType.All)
             {
                 // This mirrors IsEqualSep: All keeps every object except those with a Nil class.
-                var attributes = objs.FindAll(data => data.Sep != PlayerSep1.Nil);
+                var attributes = objs.FindAll(data => data.Sep != PlayerSep.Nil);
                 return attributes;
             }
 
