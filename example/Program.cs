@@ -17,14 +17,14 @@ static class Program
         EngineLoop.Run();
         Console.WriteLine("MainControl: " + (MainControl.Instance != null) + ", canvas: " + MainControl.NowCanvas.name);
 
-        // J19 login clause panel
+        // login clause panel
         var clause = new UIRequest_LoginClausePanel("Terms of use", "Be fair to other players.");
         var panel = UIPanel.Show(clause);
         Print(panel.gameObject);
         Click(panel.gameObject, "OkBtn");
         Console.WriteLine("agreed: " + clause.IsAgree + ", closed: " + clause.IsClosed);
 
-        // J20 sort panel
+        // sort panel
         var sort = new SortData(SelectSort.LEVEL);
         var classify = PlayerClassifyUI.Show(sort, () => Console.WriteLine("sorted by " + sort.Type
             + ", attribute " + string.Join(",", sort.Attribute) + ", sep " + string.Join(",", sort.Sep)));
@@ -34,7 +34,7 @@ static class Program
         Print(classify);
         Click(classify, "OkBtn");
 
-        // J17 battle step start, in a battle of two steps
+        // battle step start, in a battle of two steps
         var battle = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Battle/BattleController"));
         new Battle.BattleDataV2(1, 100, 2);
         var stepStart = new Battle.BDState_StepStart();
@@ -46,7 +46,7 @@ static class Program
             Console.WriteLine("next state: " + stepStart.NextStateParam().StateType);
         }
 
-        // J26 roster slot for a player of the roster handed over
+        // roster slot for a player of the roster handed over
         PBDatas.PlayerData.SetData(Engine.Json.Parse("{'players':[{'pid':'p1','cid':1001,'born':2,'level':12,'break':1}],"
             + "'team':['p1'],'defance_team':['p1']}"));
         var slot = BoxSmallCard.addObject(MainControl.NowCanvas, "p1", r => Console.WriteLine("slot tapped: pid " + r[0] + ", cid " + r[2]));
@@ -54,7 +54,7 @@ static class Program
         Console.WriteLine("  attack and defence team icon: " + slot.transform.Find("Team/Both").gameObject.activeSelf);
         Click(slot, "smallCard/" + slot.GetComponentInChildren<Button>().name);
 
-        // J21-J24 alliance screens, against the game-server stand-in on a free port of 127.0.0.1
+        // alliance screens, against the game-server stand-in on a free port of 127.0.0.1
         var server = new GameServer.Server(GameServer.Server.FreePort(), Assets.Alliance.Scripts.AllianceConfig.SINGLE_LIST_NUMS).Start();
         MainControl.Instance.ServerPath = server.Url;
         Engine.Net.NetManager.Control.LoginSuccess("p1", "session");
@@ -81,7 +81,7 @@ static class Program
         Click(recommend, "CreateBtn");
         Print(MainControl.NowCanvas.GetComponentInChildren<AllianceCreateUI>().gameObject);
 
-        // J27-J29 guide book over the canvas: turn a page, switch tabs, play the operate guide, close
+        // guide book over the canvas: turn a page, switch tabs, play the operate guide, close
         GuideBook.GuideBookController.Show(GuideBook.MainPageType.EDIT_TEAM, GuideBook.SubPageType.None);
         EngineLoop.Run();
         var book = MainControl.NowCanvas.transform.Find("GuideBookController").GetComponent<GuideBook.GuideBookController>();
@@ -100,7 +100,7 @@ static class Program
         Click(book.gameObject, "CloseBtn");
         Console.WriteLine("guide book closed: " + (book == null) + ", roster slot back: " + (slot.transform.parent == MainControl.NowCanvas.transform));
 
-        // J32 limited activity panel: an area with two activities, then one with none
+        // limited activity panel: an area with two activities, then one with none
         LimitedActivityData.SetData(Engine.Json.Parse("[{Setting:{Area:1,Name:'Spring Festival'},SortScore:2},"
             + "{Setting:{Area:1,Name:'Dragon Hunt'},SortScore:8},{Setting:{Area:2,Name:'Sea Raid'},SortScore:5}]"));
         foreach (int area in new[] { 1, 3 })
@@ -111,7 +111,7 @@ static class Program
         }
         server.Dispose();
 
-        // J30-J31 timeline book: entries of several types, turned page by page, then one story played to its end
+        // timeline book: entries of several types, turned page by page, then one story played to its end
         var timeline = MainControl.NowCanvas.ExAddChild(Resources.Load<GameObject>("Timeline/TimelineBook")).GetComponent<TimelineBook>();
         var events = new List<TimelineEventItemInfo>
         {

@@ -158,7 +158,7 @@ public class BattleDataTests
 		data.ExHurtStep = 2;
 		Assert.Equal(20, cell.GetExHurtRate());
 
-		// J15: the group sums its cells, and acts while one of its heroes may.
+		// the group sums its cells, and acts while one of its heroes may.
 		Assert.Equal(61, array.GetAbility(PlayerAbility.Def));
 		Assert.True(array.CanAction(new List<int> { 1, 3 }));
 		Assert.False(array.CanAction(new List<int> { 1, 2, 3 }));

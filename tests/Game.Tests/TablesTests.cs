@@ -12,7 +12,7 @@ namespace Game.Tests
     public class TablesTests
     {
         [Fact]
-        public void J11_TablesLoadOnceAndReloadAfterReset()
+        public void TablesLoadOnceAndReloadAfterReset()
         {
             var level = PBSettingsV3.Level;
             Assert.Equal(100, level[10].Value(2));
@@ -37,7 +37,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J12_NamesAndLinkedValuesThroughSubTables()
+        public void NamesAndLinkedValuesThroughSubTables()
         {
             Assert.Equal("Clear the stage", PBSettingsV3.Star[1].Name);
             Assert.Null(PBSettingsV3.Star[2].Name);
@@ -78,7 +78,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J13_LevelTable()
+        public void LevelTableGivesLevelsAndExp()
         {
             var level = PBSettingsV3.Level;
             Assert.Equal(1, level.GetLevelByExp(1, 99));
@@ -113,7 +113,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J13_SlotsRewardsAndContainers()
+        public void SlotsRewardsAndContainers()
         {
             Assert.Equal(new[] { 101, 102, 103 }, PBSettingsV3.CardForm.GetCards(1));
             Assert.Equal(new[] { 104 }, PBSettingsV3.CardForm.GetCards(2));
