@@ -1,6 +1,5 @@
 using System;
 using Com.Google.Android.Gms.Common.Api;
-using Com.Google.Android.Gms.Common.Api;
 using Com.Google.Android.Gms.Games.Stats;
 
 namespace Com.Google.Android.Gms.Games.Stats { 
