@@ -12,5 +12,5 @@ public class ArmyClassifyUI : ClassifyUIBaseUI
     /// <summary>
     /// Army sort values begin at 31. Tab i maps to 31 + i.
     /// </summary>
-    public override int StartIndex { get { return 31; } }
+    public override int StartIndex { get { return (int)SelectSort.ARMY_RACIAL; } }
 }

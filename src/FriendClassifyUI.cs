@@ -12,5 +12,5 @@ public class FriendClassifyUI : ClassifyUIBaseUI
     /// <summary>
     /// Friend sort values begin at 21. Tab i maps to 21 + i.
     /// </summary>
-    public override int StartIndex { get { return 21; } }
+    public override int StartIndex { get { return (int)SelectSort.F_SCORE; } }
 }

@@ -21,7 +21,7 @@ namespace GuideBook
             // With no matching row, the label keeps its current text.
             if (!Common.Settings.PBSettingsV3.String.ContainsRow(id))
                 return;
-            TxName.text = Common.Settings.PBSettingsV3.String[17000 + (int)Type].Msg;
+            TxName.text = Common.Settings.PBSettingsV3.String[id].Msg;
         }
     }
 }
