@@ -76,9 +76,9 @@ public class AllianceRankInUI : MonoBehaviour
 	}
 	void OpenAllianceInfo()
 	{
-		AllianceRowInfoData data = DataLists.Find(data2 =>
+		AllianceRowInfoData data = DataLists.Find(row =>
 		{
-			if (data2.Id == AllianceInfoUI.NowAllianceID)
+			if (row.Id == AllianceInfoUI.NowAllianceID)
 				return true;
 			return false;
 		});

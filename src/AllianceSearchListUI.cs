@@ -73,10 +73,10 @@ public class AllianceSearchListUI : MonoBehaviour
 		{
 			// Returns to the alliance whose info was last opened, then clears the id so it only
 			// happens once.
-			var id 				=_allianceLists.FindIndex( (AllianceRowInfoData data) => { return data.Id == NowAllianceID;} );
-			if( id != -1 )
+			var index 			=_allianceLists.FindIndex( (AllianceRowInfoData data) => { return data.Id == NowAllianceID;} );
+			if( index != -1 )
 			{
-				LayoutGroup.ScrollToItem(id);
+				LayoutGroup.ScrollToItem(index);
 			}
 		}
 		NowAllianceID		= 0;
@@ -89,8 +89,7 @@ public class AllianceSearchListUI : MonoBehaviour
 	
 	void UpdateSearchName()
 	{
-		var 	name		= InputObj.AllianceInpute.text.Replace(" ", string.Empty);
-		_searchName			= name;
+		_searchName			= InputObj.AllianceInpute.text.Replace(" ", string.Empty);
 	}
 	
 	bool isNeedGetListFromServer
@@ -140,12 +139,12 @@ public class AllianceSearchListUI : MonoBehaviour
 	
 	public void OnSearch()
 	{			
-		var count							= _searchName;
-		_searchNewData.SearchName			= count;
+		var searchName						= _searchName;
+		_searchNewData.SearchName			= searchName;
 		
-		if( !count.ExIsNullOrEmpty() )
+		if( !searchName.ExIsNullOrEmpty() )
 		{
-			if( Common.Settings.PBSettingsV3.FilterZhTw.checkDirtyWord( count ) || count.ExIncludeSpecialSymbol())
+			if( Common.Settings.PBSettingsV3.FilterZhTw.checkDirtyWord( searchName ) || searchName.ExIncludeSpecialSymbol())
 			{
 				CommonMessage.createOkUI(Common.Settings.PBSettingsV3.League.String[151].Msg, null, string.Empty, string.Empty);
 				return;
@@ -310,8 +309,7 @@ public class AllianceSearchListUI : MonoBehaviour
 			else
 			{
 				// Any nonzero status shows the same generic error message.
-				var		index	= 152;
-				CommonMessage.createOkUI(Common.Settings.PBSettingsV3.League.String[index].Msg, null, string.Empty, string.Empty);
+				CommonMessage.createOkUI(Common.Settings.PBSettingsV3.League.String[152].Msg, null, string.Empty, string.Empty);
 			}
 		}
 	}

@@ -297,8 +297,7 @@ public class BoxSmallCard
     public static GameObject addObject(GameObject parent)
     {
         GameObject prefab = Resources.Load("prefabs/Card/BoxSmallCard", typeof(GameObject)) as GameObject;
-        GameObject go = parent.ExAddChild(prefab);
-        return go;
+        return parent.ExAddChild(prefab);
     }
     /// <summary>
     /// Makes a slot in player-id mode. inTeam is left at its default.

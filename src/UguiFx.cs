@@ -88,19 +88,19 @@ public class UguiFx : MonoBehaviour
                 }
             }
             var animators = image.GetComponents<Animator>();
-            foreach (var temp in animators)
+            foreach (var animator in animators)
             {
                 // Only animators whose controller name matches the old effect's are removed;
                 // others on the same object stay.
-                if(temp.runtimeAnimatorController != null && fxObj.animator != null &&  temp.runtimeAnimatorController.name == fxObj.animator.name)
+                if(animator.runtimeAnimatorController != null && fxObj.animator != null &&  animator.runtimeAnimatorController.name == fxObj.animator.name)
                 {
                     if (Application.isPlaying)
                     {
-                        Destroy(temp);
+                        Destroy(animator);
                     }
                     else
                     {
-                        DestroyImmediate(temp);
+                        DestroyImmediate(animator);
                     }
                 }
             }

@@ -20,8 +20,7 @@ public class UguiFxSettings : ScriptableObject
         {
             // Loaded from Resources on every access; the asset must be named UguiFxSettings, else
             // this returns null.
-            var obj = Resources.Load<UguiFxSettings>(typeof(UguiFxSettings).Name);
-            return obj;
+            return Resources.Load<UguiFxSettings>(typeof(UguiFxSettings).Name);
         }
     }
 

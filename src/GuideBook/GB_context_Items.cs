@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using Engine.Resource;
 using Common.Resource;
@@ -118,12 +117,12 @@ namespace GuideBook
             // gives 1 + 4 = 5.
             char[] awakeChar = AwakeStatus.ToCharArray();
             int awakeNum = 0; //儲存要覺醒的狀態
-            int temp = 0;
+            int charCode = 0;
 
             for (int i = 0; i < awakeChar.Length; i++)
             {
-                temp = (Int32)awakeChar[i];
-                if (temp - 48 > 0) //此段是比較字元對應的數字
+                charCode = awakeChar[i];
+                if (charCode - 48 > 0) //此段是比較字元對應的數字
                 {
                     awakeNum += 1 << i;
                 }

@@ -308,7 +308,7 @@ namespace Assets.Timeline
                     break;
                 case StoryType.HERO:
                     int heroId = (int)_info.Data[0];
-                    int startStoryId = 0;
+                    int storyId = 0;
                     StoryManager.SubFootholdStoryData storyDataHero;
                     List<IEnumerator> heroStory = new List<IEnumerator>();
 
@@ -323,18 +323,18 @@ namespace Assets.Timeline
                         if (storyDataHero == null)
                             continue;
 
-                        startStoryId = storyDataHero.StartStoryId;
+                        storyId = storyDataHero.StartStoryId;
                         // Only stories already recorded as seen are replayed. An id of 0 means
                         // that battle has no story.
-                        if (startStoryId != 0 && UserData.IsInRecord(global::Common.Data.UserData.RecordType.STORY, startStoryId))
+                        if (storyId != 0 && UserData.IsInRecord(global::Common.Data.UserData.RecordType.STORY, storyId))
                         {
                             heroStory.Add(StoryManager.AddBattleIDStoryAndShow(StoryProgressType.START, storyDataHero, true));
                         }
 
-                        startStoryId = storyDataHero.EndStoryId;
+                        storyId = storyDataHero.EndStoryId;
                         // The battle dialogue and the end story are queued only once the end story
                         // has been seen. Each queued end story carries FinishStory.
-                        if (startStoryId != 0 && UserData.IsInRecord(global::Common.Data.UserData.RecordType.STORY, startStoryId))
+                        if (storyId != 0 && UserData.IsInRecord(global::Common.Data.UserData.RecordType.STORY, storyId))
                         {
                             heroStory.Add(StoryManager.AddJigsawBattleStoryAndShow(storyDataHero));
                             heroStory.Add(StoryManager.AddBattleIDStoryAndShow(StoryProgressType.END, storyDataHero, true, FinishStory));

@@ -91,8 +91,7 @@ namespace Assets.Timeline
                 {
                     if (elem is Text)
                     {
-                        Text textElem = (Text)elem;
-                        textElem.material = TextDiableMeterial;
+                        elem.material = TextDiableMeterial;
                     }
                     else
                     {
@@ -115,8 +114,7 @@ namespace Assets.Timeline
                 {
                     if (elem is Text)
                     {
-                        Text textElem = (Text)elem;
-                        textElem.material = null;
+                        elem.material = null;
                     }
                     else
                     {

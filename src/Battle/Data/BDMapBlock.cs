@@ -684,9 +684,8 @@ namespace Battle.Data
         public bool IsFloorAmountAhead(int A, int B, int C)
         {
             var startRow = this.CenterRow - 1;
-            var i = 0;
             var tmpTypes = BData.Map.GetColBlockObjs<BDMapBlock>(this.CenterCol, this.CenterCol, 1, startRow).Where(x => x.IsFloorGroupID(A)).ToList();
-            return (tmpTypes.Count() + i).IsEquation((EquationType)B, C);
+            return tmpTypes.Count().IsEquation((EquationType)B, C);
         }
 
         /// <summary>

@@ -719,8 +719,7 @@ namespace Battle.Data
             if (type == FilterSepType.All)
             {
                 // This mirrors IsEqualSep: All keeps every object except those with a Nil class.
-                var attributes = objs.FindAll(data => data.Sep != PlayerSep.Nil);
-                return attributes;
+                return objs.FindAll(data => data.Sep != PlayerSep.Nil);
             }
 
             var seps = ToSep(self, type);
@@ -821,13 +820,13 @@ namespace Battle.Data
         /// <summary>
         /// 邪神指定屬性、種類 過濾
         /// </summary>
-        public static List<T> FilterObjs<T>(this List<T> inputObjs, FilterAttributeType attributeType, FilterSepType sepType, FilterKindType armyType, IBDActionObj self) where T : IBDActionObj
+        public static List<T> FilterObjs<T>(this List<T> inputObjs, FilterAttributeType attributeType, FilterSepType sepType, FilterKindType kindType, IBDActionObj self) where T : IBDActionObj
         {
             // Each step narrows the previous result, so an object must pass the colour, class and
             // kind filters. Every step returns a new list.
             inputObjs = FilterAttributeObj(inputObjs, attributeType, self);
             inputObjs = FilterSepTypeObj(inputObjs, sepType, self);
-            inputObjs = FilterKindTypeObj(inputObjs, armyType);
+            inputObjs = FilterKindTypeObj(inputObjs, kindType);
 
             return inputObjs;
         }
@@ -863,7 +862,7 @@ namespace Battle.Data
 
             // self must be a BDMonsterObj; any other type makes this cast throw.
             var me = (BDMonsterObj)self;
-            int firstDefenderColIndex = -1; //第一個英雄順序
+            int firstHeroIndex = -1; //第一個英雄順序
             
             //找第一個II列英雄順序
             for (int i = 0; i < objs.Count; i++)
@@ -873,9 +872,9 @@ namespace Battle.Data
                 {
                     // The first hero seen is remembered as a fallback in case no hero stands in
                     // self's location range.
-                    if (firstDefenderColIndex == -1)
+                    if (firstHeroIndex == -1)
                     {
-                        firstDefenderColIndex = i;
+                        firstHeroIndex = i;
                     }
 
                     if (me.LocationRange.Contains(objs[i].CenterCol))
@@ -890,9 +889,9 @@ namespace Battle.Data
             }
 
             // When the list holds no hero at all, the result stays empty.
-            if (firstDefenderColIndex >= 0)
+            if (firstHeroIndex >= 0)
             {
-                results.Add(objs[firstDefenderColIndex]);
+                results.Add(objs[firstHeroIndex]);
             }
 
             return results;

@@ -47,13 +47,13 @@ namespace Common.Settings.TablesV3 {
         /// the lookup repeats until the table is registered. The cast throws if the registered
         /// table has another type.
         /// </summary>
-        public LeagueTable.StringTable String { get { var table = _string ?? (_string = (LeagueTable.StringTable)TableManager.GetTable("#league#string")); return table; } }
+        public LeagueTable.StringTable String { get { return _string ?? (_string = (LeagueTable.StringTable)TableManager.GetTable("#league#string")); } }
         LeagueTable.FixedTable _fixed = null;
-        public LeagueTable.FixedTable Fixed { get { var table = _fixed ?? (_fixed = (LeagueTable.FixedTable)TableManager.GetTable("#league#fixed")); return table; } }
+        public LeagueTable.FixedTable Fixed { get { return _fixed ?? (_fixed = (LeagueTable.FixedTable)TableManager.GetTable("#league#fixed")); } }
         LeagueTable.StoreItemTable _storeItem = null;
-        public LeagueTable.StoreItemTable StoreItem { get { var table = _storeItem ?? (_storeItem = (LeagueTable.StoreItemTable)TableManager.GetTable("#league#store_item")); return table; } }
+        public LeagueTable.StoreItemTable StoreItem { get { return _storeItem ?? (_storeItem = (LeagueTable.StoreItemTable)TableManager.GetTable("#league#store_item")); } }
         LeagueTable.BadgeTable _badge = null;
-        public LeagueTable.BadgeTable Badge { get { var table = _badge ?? (_badge = (LeagueTable.BadgeTable)TableManager.GetTable("#league#badge")); return table; } }
+        public LeagueTable.BadgeTable Badge { get { return _badge ?? (_badge = (LeagueTable.BadgeTable)TableManager.GetTable("#league#badge")); } }
 
 
         // SUB TABLES

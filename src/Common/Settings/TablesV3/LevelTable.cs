@@ -1188,7 +1188,6 @@ namespace Common.Settings.TablesV3
 			// ends at maxLv + 1, so the result below is maxLv.
 			for (lv = startLv; lv <= maxLv; lv++)
 			{
-				int expNeed = GetExp(born, lv);
 				if (GetExp(born, lv) > exp)
 					break;
 			}
@@ -1232,9 +1231,7 @@ namespace Common.Settings.TablesV3
 			int expA = GetExp(born, levelA);
 			int expB = GetExp(born, levelB);
 
-			int exp = expB - expA;
-
-			return exp;
+			return expB - expA;
 		}
 
 		/// <summary>
