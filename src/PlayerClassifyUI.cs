@@ -157,12 +157,12 @@ public class PlayerClassifyUI : MonoBehaviour
             FriendClassify.MainTabs[0].gameObject.SetActive(false);
             // Friend types start at 21. In FRIEND mode tab 0 is hidden, so Type must point past
             // it.
-            FriendClassify.MainTabs[(int)data.Type - (int)SelectSort.F_SCORE].IsOnWithoutDispatchEvent = true;
+            FriendClassify.MainTabs[(int)data.Type - FriendClassify.StartIndex].IsOnWithoutDispatchEvent = true;
         }
         else if (msgType == SortMsgType.FRIEND_BATTLE)
         {
             FriendClassify.MainTabs[0].gameObject.SetActive(true);
-            FriendClassify.MainTabs[(int)data.Type - (int)SelectSort.F_SCORE].IsOnWithoutDispatchEvent = true;
+            FriendClassify.MainTabs[(int)data.Type - FriendClassify.StartIndex].IsOnWithoutDispatchEvent = true;
         }
         setInitData(data.Attribute, TabType.ATTRIBUTE);
         setInitData(data.Sep, TabType.SEP);
@@ -177,7 +177,7 @@ public class PlayerClassifyUI : MonoBehaviour
         ArmyClassify.OnShow();
 
         // Army types start at 31, so Type 31 maps to tab 0.
-        ArmyClassify.MainTabs[(int)data.Type - (int)SelectSort.ARMY_RACIAL].IsOnWithoutDispatchEvent = true;
+        ArmyClassify.MainTabs[(int)data.Type - ArmyClassify.StartIndex].IsOnWithoutDispatchEvent = true;
         setInitData(data.Attribute, TabType.ATTRIBUTE);
         setInitData(data.Sep, TabType.SEP);
     }
@@ -195,7 +195,7 @@ public class PlayerClassifyUI : MonoBehaviour
         closeAllLeftClassifyUI();
         StarClassify.OnShow();
         // Star types start at 41, so Type 41 maps to tab 0.
-        StarClassify.MainTabs[(int)data.Type - (int)SelectSort.STAR_ALL].IsOnWithoutDispatchEvent = true;
+        StarClassify.MainTabs[(int)data.Type - StarClassify.StartIndex].IsOnWithoutDispatchEvent = true;
         setInitData(data.Attribute, TabType.ATTRIBUTE);
         setInitData(data.Sep, TabType.SEP);
     }
