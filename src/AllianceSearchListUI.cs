@@ -139,12 +139,11 @@ public class AllianceSearchListUI : MonoBehaviour
 	
 	public void OnSearch()
 	{			
-		var searchName						= _searchName;
-		_searchNewData.SearchName			= searchName;
+		_searchNewData.SearchName			= _searchName;
 		
-		if( !searchName.ExIsNullOrEmpty() )
+		if( !_searchName.ExIsNullOrEmpty() )
 		{
-			if( Common.Settings.PBSettingsV3.FilterZhTw.checkDirtyWord( searchName ) || searchName.ExIncludeSpecialSymbol())
+			if( Common.Settings.PBSettingsV3.FilterZhTw.checkDirtyWord( _searchName ) || _searchName.ExIncludeSpecialSymbol())
 			{
 				CommonMessage.createOkUI(Common.Settings.PBSettingsV3.League.String[151].Msg, null, string.Empty, string.Empty);
 				return;
